@@ -1,0 +1,1 @@
+namespace Server { static class Program { static void Main(string[] args) { } } }
