@@ -216,7 +216,7 @@ namespace Estacao
                 // Invoke runs the popup on the UI thread and blocks until it is shown, so the
                 // sound only starts after the notice appears. SND_ASYNC makes the sound call
                 // return at once.
-                this.Invoke(new DelegateMensagem(delegatealerta), "Foi identificada uma mudança de preço em sua trava de mercado!\r\nClique aqui.");
+                this.Invoke(new DelegateAlerta(delegatealerta), "Foi identificada uma mudança de preço em sua trava de mercado!\r\nClique aqui.");
                 Som.Tocar(funcoes.getSom(), PlaySoundFlags.SND_FILENAME | PlaySoundFlags.SND_ASYNC);
             }
         }
