@@ -3,7 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using config=Estacao.Properties.Settings;
+using config=Estacao.config;
 using Boot.UI;
 
 namespace Estacao
@@ -37,9 +37,9 @@ namespace Estacao
         private void frmFechamentoCbot_Load(object sender, EventArgs e)
         {
             Cursor = Cursors.WaitCursor;
-            // The form must be hosted inside a frmMain. Otherwise the cast throws, or pai is null
-            // and the next use of pai throws.
-            pai = (frmMain)ParentForm;
+            // A popup gets pai through setPai; otherwise the form must be hosted inside a frmMain,
+            // or the cast throws, or pai is null and the next use of pai throws.
+            if (pai == null) pai = (frmMain)ParentForm;
             this.tp.BackColor = Color.FromArgb(213, 226, 242);
             this.tp.Name = "frmFechamento" + System.DateTime.Now.ToString();
             this.tp.Text = Text;
@@ -50,6 +50,14 @@ namespace Estacao
 
             leitor1 = new System.Threading.Thread(new System.Threading.ThreadStart(atualizar));
             leitor1.Start();
+        }
+        /// <summary>
+        /// Opened as a popup: the form goes where the caller set Location.
+        /// </summary>
+        public void setPai(frmMain novoPai)
+        {
+            pai = novoPai;
+            StartPosition = FormStartPosition.Manual;
         }
         /// <summary>
         /// Values of zero or below return false and change nothing. Ids with no case still set
