@@ -46,5 +46,10 @@ namespace Estacao
         /// to the foreground.
         /// </summary>
         public const int FLASHW_TIMERNOFG = 0x0000000C;
+
+        public enum FlashFlags
+        {
+            FLASHW_TRAY = 0x00000002
+        }
     }
 }

@@ -1,5 +1,4 @@
 using SourceGrid;
-using SourceGrid.Cells.Models;
 using System;
 using SourceGrid.Cells;
 using System.Drawing;

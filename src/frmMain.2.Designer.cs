@@ -1,4 +1,3 @@
-using RalnoTec;
 using System;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
@@ -9,13 +8,7 @@ using System.Threading;
 using DevAge.Drawing;
 using SourceGrid;
 using mRibbon;
-using Estacao.Classes.Helpers;
 using System.Windows.Forms;
-using ChatbertCreations.Languages.SQLParser;
-using ChatbertCreations.Languages.Execution;
-using ChatbertCreations.Languages.Packaged;
-using ChatbertCreations.Languages.Request.Commands;
-using ICSharpCode.SharpZipLib.Zip;
 
 
 

@@ -3,38 +3,11 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Ascend.Windows.Forms;
-using Ascend.Windows.Forms.Data;
-using Ascend.Windows.Forms.Images;
-using Ascend.Windows.Forms.Styling;
-using Ascend.Windows.Forms.ToolTips;
-using Ascend.Windows.Forms.Themes.Standard;
-using Ascend.Windows.Forms.Themes.Luna;
-using Ascend.Windows.Forms.Themes.Classic;
-using Ascend.Windows.Forms.Themes.Aero;
 using Estacao;
-using Estacao.Controles;
-using Ascend.Windows.Forms.ExplorerBar;
-using Estacao.Controles.Controls;
-using Estacao.Helpers;
-using System.Windows.Forms.DataVisualization.Charting;
-using Estacao.ClasseDAL;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
-using LoggerNamespace;
 using System.Threading;
-using Estacao.RtnWS;
-using Estacao.RuralClima1_6;
-using Estacao.ClassesDAL;
-using System.Management;
-using Estacao.mTarifa;
 using Boot.UI;
-using Estacao.Listeners;
-using Estacao.broker;
-using Estacao.api_mercado;
-using Estacao.api_mercado.requests.historical;
-using Constants = Estacao.broker.config.Constants;
-using Estacao.broker.commons.enum_;
-using Estacao.broker.services;
 
 namespace Estacao
 {

@@ -2,9 +2,7 @@ using System;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Data;
-using RibbonMenu;
 using System.Xml.XPath;
-using ChatbertCreations;
 using AO;
 using Ascend.Windows.Forms;
 
@@ -13,7 +11,7 @@ namespace Estacao
 	/// <summary>
 	/// Classe com as principais funções do projeto
 	/// </summary>
-	public partial class frmMain : Ascend.Windows.Forms.GradientForm
+	public partial class frmMain : Estacao.GradientForm
 	{
 		/// <summary>
 		/// Verifica e instancia janela de análise

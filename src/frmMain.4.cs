@@ -15,7 +15,7 @@ using System.Net.Sockets;
 using System.Web.Services;
 
 namespace Estacao {
-    public partial class frmMain : Estacao.Template.GradientForm {
+    public partial class frmMain : Estacao.GradientForm {
 
         /// <summary>
         /// Images load from frmMain resources by keys like "btnMapa.Image", so renaming a button

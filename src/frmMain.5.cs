@@ -5,13 +5,9 @@ using System.Threading;
 
 using DevAge.ComponentModel;
 using DevAge.Drawing;
-using DevAge.Windows;
-using DevAge.Windows.Forms;
 
 using SourceGrid;
-using SourceGrid.Conditions;
 using SourceGrid.Cells;
-using SourceGrid.Exporter;
 using SourceGrid.Cells.Views;
 using SourceGrid.Cells.Editors;
 using SourceGrid.Cells.Controllers;
@@ -24,16 +20,11 @@ using System.Xml.Serialization;
 
 
 using Ascend.Windows.Forms;
-using Chatbert;
 using Boot.UI;
 
 
-using ICSharpCode.SharpZipLib;
-using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.GZip;
 
 
-using dotnetCharting;
 
 
 namespace Estacao

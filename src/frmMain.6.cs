@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using mRibbon;
 
-using DevAge.Windows.Forms;
 
 namespace Estacao
 {

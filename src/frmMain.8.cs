@@ -2,9 +2,7 @@ namespace Estacao
 {
     using Boot.UI;
     using Ascend.Windows.Forms;
-    using RibbonMenuButtonControl;
     
-    using MainRibbon;
     
 
     #region Main Form

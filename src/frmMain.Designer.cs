@@ -5,16 +5,11 @@ using System.Collections.Generic;
 using mRibbonControl = mRibbon.RibbonControl;
 using mRibbonTab = mRibbon.RibbonTab;
 using mRibbonButton = mRibbon.RibbonButton;
-using ThreadedComboBox;
 using mRibbonGroup = mRibbon.RibbonGroup;
 using Boot.UI;
-using super_edit.Windows.Forms;
 using System.Drawing;
 using mRibbon;
 using System;
-using originais_BancoTableAdapters = Estacao.Client.Main.originais_BancoTableAdapters;
-using ServerConnect.Estacao_Services;
-using GI.DialogeBox;
 
 namespace Estacao
 {

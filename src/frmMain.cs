@@ -2,14 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
-using DevAge.Drawing.RoundedRectangle;
 using DevAge.Drawing;
 using AO;
 using System.Diagnostics;
-using evolution.debug;
-using evolution;
-using evolution.control;
-using Lanrero.UI.Cotacoes.Notificacoes;
 
 namespace Estacao
 {

@@ -10,12 +10,9 @@ using System.Collections.Specialized;
 
 using SourceGrid;
 using DevAge.Drawing;
-using DevAge.Windows.Forms;
 using DevAge.ComponentModel;
-using DevAge.ComponentModel.Validator;
 using DevAge.ComponentModel.Converter;
 
-using ICSharpCode.SharpZipLib.Zip;
 
 using Boot.UI;
 

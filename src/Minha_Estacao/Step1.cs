@@ -20,7 +20,7 @@ namespace Estacao.Minha_Estacao {
 			SideBarLogo = new Bitmap(typeof(Step1), "wizardSideLogo.jpg");
 			// The box is checked when the welcome step is turned off, so it holds the inverse of
 			// meExibirBemVindo.
-			chkExibir.Checked = !Estacao.Properties.config.Default.meExibirBemVindo;
+			chkExibir.Checked = !Estacao.config.Default.meExibirBemVindo;
 		}
 		protected override void Dispose( bool disposing )
 		{
@@ -94,14 +94,14 @@ namespace Estacao.Minha_Estacao {
 
 		private void chkExibir_CheckedChanged(object sender, System.EventArgs e)
 		{
-			Estacao.Properties.config.Default.meExibirBemVindo = chkExibir.Checked;
+			Estacao.config.Default.meExibirBemVindo = chkExibir.Checked;
 		}
 
 		private void Step1_ShowStep(object sender, TSWizards.ShowStepEventArgs e)
 		{
 			// When the welcome is turned off, the wizard jumps straight to "StepTipo". The wait
 			// cursor set in the constructor is still reset below.
-			if (!Estacao.Properties.config.Default.meExibirBemVindo)
+			if (!Estacao.config.Default.meExibirBemVindo)
 				Wizard.MoveTo("StepTipo");
 			Cursor = Cursors.Default;
 		}

@@ -37,10 +37,10 @@ namespace Estacao.Minha_Estacao {
 			// This fires lstRegiao_SelectedIndexChanged, which loads tabCidades. The code below
 			// reads tabCidades, so this line must come first.
 			lstRegiao.SelectedIndex = 0;
-			if (Estacao.Properties.config.Default.climaHistorico || Estacao.Properties.config.Default.climaPrevisao) {
+			if (Estacao.config.Default.climaHistorico || Estacao.config.Default.climaPrevisao) {
 				// The cidade getter stores climaCidade as city-UF. Part [0] is the city and part
 				// [1] is the UF.
-				string[] cidadeUF = Estacao.Properties.config.Default.climaCidade.Split('-');
+				string[] cidadeUF = Estacao.config.Default.climaCidade.Split('-');
 				DataView aux = this.tabCidades.DefaultView;
 				// Changing the state re-runs the UF filter before the city is chosen from the
 				// filtered list.
@@ -48,8 +48,8 @@ namespace Estacao.Minha_Estacao {
 				lstCidade.DataSource = aux;
 				lstCidade.DisplayMember = "Nome";
 				lstCidade.Text = cidadeUF[0];
-				chkHistorico.Checked = Estacao.Properties.config.Default.climaHistorico;
-				chkPrevisao.Checked = Estacao.Properties.config.Default.climaPrevisao;
+				chkHistorico.Checked = Estacao.config.Default.climaHistorico;
+				chkPrevisao.Checked = Estacao.config.Default.climaPrevisao;
 				chkExibir.Checked = true;
 			} else {
 				chkExibir.Checked = false;

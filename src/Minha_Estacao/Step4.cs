@@ -3,7 +3,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using DevAge.Windows.Forms;
 using Estacao.Properties;
 using TSWizards;
 

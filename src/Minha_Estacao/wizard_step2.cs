@@ -49,9 +49,9 @@ namespace Estacao.Minha_Estacao {
 			padraoData.ForeColor = Color.Black;
             padraoData.TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter;
 
-			chkExibir.Checked = Estacao.Properties.config.Default.exibirHoje;
+			chkExibir.Checked = Estacao.config.Default.exibirHoje;
 			
-			chkFiltrarNoticia.Checked = Estacao.Properties.config.Default.noticiaFiltrar;
+			chkFiltrarNoticia.Checked = Estacao.config.Default.noticiaFiltrar;
 
 			grade.Redim(1, 3);
 			grade.FixedRows = 1;
@@ -78,11 +78,11 @@ namespace Estacao.Minha_Estacao {
 				int index = -1;
 				// Saved choices are restored only while filtering is on. Names are matched by
 				// exact string equality.
-				if (Estacao.Properties.config.Default.noticiaFiltrar) {
-					if (Estacao.Properties.config.Default.noticiaFiltrarCom != null) {
-						for (int g = 0; g < Estacao.Properties.config.Default.noticiaFiltrarCom.Count; g++) {
-							string combo = Estacao.Properties.config.Default.noticiaFiltrarCom[g] + ";" + commodity[linha -1];
-							if (Estacao.Properties.config.Default.noticiaFiltrarCom[g].Equals(commodity[linha - 1])) {
+				if (Estacao.config.Default.noticiaFiltrar) {
+					if (Estacao.config.Default.noticiaFiltrarCom != null) {
+						for (int g = 0; g < Estacao.config.Default.noticiaFiltrarCom.Count; g++) {
+							string combo = Estacao.config.Default.noticiaFiltrarCom[g] + ";" + commodity[linha -1];
+							if (Estacao.config.Default.noticiaFiltrarCom[g].Equals(commodity[linha - 1])) {
 								index = g;
 								break;
 							}
@@ -94,7 +94,7 @@ namespace Estacao.Minha_Estacao {
 				padraoCor[linha -1] = new Cell();
 				// noticiaFiltrarCores must have the same order and length as noticiaFiltrarCom,
 				// because one index reads both. Rows that are not selected start Silver.
-				padraoCor[linha -1].BackColor = (index > -1 ? funcoes.TextoARGBParaCor(Estacao.Properties.config.Default.noticiaFiltrarCores[index]) : System.Drawing.Color.Silver);
+				padraoCor[linha -1].BackColor = (index > -1 ? funcoes.TextoARGBParaCor(Estacao.config.Default.noticiaFiltrarCores[index]) : System.Drawing.Color.Silver);
 				padraoCor[linha -1].ForeColor = System.Drawing.Color.White;
 				padraoCor[linha -1].TextAlignment = DevAge.Drawing.ContentAlignment.MiddleCenter;
 				grade[linha, 2] = new SourceGrid.Cells.Cell("");

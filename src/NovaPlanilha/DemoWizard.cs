@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using TSWizards;
 using Ascend.Windows.Forms;
-using Component = Ascend.Windows.Forms.Component;
-using Estacao.Negocio;
 using Estacao.NovaPlanilha;
 #endregion
 namespace Estacao.NovaPlanilha

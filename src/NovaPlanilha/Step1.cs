@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Data;
 using TSWizards;
-using Estacao.Negocio;
-using Estacao.Classes;
 
 
 namespace Estacao.NovaPlanilha
