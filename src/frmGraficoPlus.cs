@@ -61,9 +61,10 @@ namespace Estacao
                 pnlPlanilha.Controls.Add(folha);
 
                 // Planilha shows only the sheet, Grafico only the chart, the others both.
-                pnlGrafico.Visible = planilha.getTipo() != Planilha.TipoPlanilha.Planilha;
+                bool comGrafico = planilha.getTipo() != Planilha.TipoPlanilha.Planilha;
+                pnlGrafico.Visible = comGrafico;
                 pnlPlanilha.Visible = planilha.getTipo() != Planilha.TipoPlanilha.Grafico;
-                arrumarPaineis();
+                arrumarPaineis(comGrafico);
                 pai.lblStatus.Text = "Pronto.";
             }
             else
@@ -85,11 +86,11 @@ namespace Estacao
 
         /// <summary>
         /// The sheet takes the lower part under the chart, or all of the window when the chart is
-        /// hidden.
+        /// hidden. (Visible reads false until the window is shown, so Load passes the state.)
         /// </summary>
-        private void arrumarPaineis()
+        private void arrumarPaineis(bool comGrafico)
         {
-            pnlPlanilha.Dock = pnlGrafico.Visible ? DockStyle.Bottom : DockStyle.Fill;
+            pnlPlanilha.Dock = comGrafico ? DockStyle.Bottom : DockStyle.Fill;
         }
 
         #region Gráfico
@@ -145,14 +146,14 @@ namespace Estacao
         public bool exibePainelPlanilha()
         {
             pnlPlanilha.Visible = !pnlPlanilha.Visible;
-            arrumarPaineis();
+            arrumarPaineis(pnlGrafico.Visible);
             return pnlPlanilha.Visible;
         }
 
         public bool exibePainelGrafico()
         {
             pnlGrafico.Visible = !pnlGrafico.Visible;
-            arrumarPaineis();
+            arrumarPaineis(pnlGrafico.Visible);
             return pnlGrafico.Visible;
         }
         #endregion
