@@ -130,7 +130,7 @@ namespace Estacao
       #region getClima
       private void getClima()
       {
-         WebRequest wrq1 = WebRequest.Create("http://www.somarmeteorologia.com.br/security/fendedor/grafico_prev_chuva.php?cidade=" + nomeReal);
+         WebRequest wrq1 = WebRequest.Create(config.Default.urlClima + "grafico_prev_chuva.php?cidade=" + nomeReal);
 
          HttpWebResponse hwrp1 = (HttpWebResponse)wrq1.GetResponse();
          Stream strmb1 = hwrp1.GetResponseStream();
@@ -176,8 +176,8 @@ namespace Estacao
 
             
             string localb = TiraAcento(cidade);
-            string urlb3 = "http://www.somarmeteorologia.com.br/security/fendedor/grafico_obs_temperatura.php?cidade=" + localb;
-            string urlb4 = "http://www.somarmeteorologia.com.br/security/fendedor/grafico_obs_chuva.php?cidade=" + localb;
+            string urlb3 = config.Default.urlClima + "grafico_obs_temperatura.php?cidade=" + localb;
+            string urlb4 = config.Default.urlClima + "grafico_obs_chuva.php?cidade=" + localb;
             // Keeps the normalized name so getClima builds its request from the same city name.
             nomeReal = localb;
 

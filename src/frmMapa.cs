@@ -79,7 +79,7 @@ namespace Estacao
          // missing. After that, the cached file is reused and never downloaded again.
          if (!File.Exists(imagemb)) 
          {
-            string htmlb = "http://www2.transportes.gov.br/bit/01-inicial/01-estadual/estados/mapas/" + uf + ".jpg";
+            string htmlb = config.Default.urlMapaRodoviario + uf + ".jpg";
             funcoes.ReadWriteStream(imagemb, funcoes.getImagem(htmlb));
          }
          
