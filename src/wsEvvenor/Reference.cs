@@ -130,4 +130,23 @@ namespace Estacao.wsEvvenor
             set { this.dataFinalField = value; }
         }
     }
+
+    [System.CodeDom.Compiler.GeneratedCode("System.Web.Services", "4.6.1055.0")]
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.ComponentModel.DesignerCategory("code")]
+    [System.Web.Services.WebServiceBinding(Name = "evvenorSoap", Namespace = "http://tempuri.org/")]
+    public partial class evvenor : System.Web.Services.Protocols.SoapHttpClientProtocol
+    {
+        public evvenor()
+        {
+            this.Url = global::Estacao.config.Default.Estacao_wsEvvenor_evvenor;
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethod("http://tempuri.org/EvveNor", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataSet EvveNor(string acao)
+        {
+            object[] results = this.Invoke("EvveNor", new object[] { acao });
+            return ((System.Data.DataSet)(results[0]));
+        }
+    }
 }
