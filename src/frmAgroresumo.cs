@@ -35,7 +35,7 @@ namespace Estacao
 		public string linha9;
 		public string linha10;
         private mRibbon.RibbonButton btnSobre;
-        public delegateAtualizar delegateatualizar;
+        public frmFechamentoCbot.DelegateAtualizar delegateatualizar;
 		#region [Designer]
 		private System.ComponentModel.IContainer components = null;
 		
@@ -66,7 +66,7 @@ namespace Estacao
                 menuEstado.Items.Add(estados[i]);
             }
             // atualizar only repaints the grid and the form.
-            delegateatualizar = new delegateAtualizar(atualizar);
+            delegateatualizar = new frmFechamentoCbot.DelegateAtualizar(atualizar);
             
               
        

@@ -20,7 +20,7 @@ namespace Estacao
 		public string linha8;
 		public string linha9;
 		public string linha10;
-		public delegateAtualizar delegateatualizar;
+		public frmFechamentoCbot.DelegateAtualizar delegateatualizar;
 		public int TotalLinAnim = 0;
 		public int ultLin = 3;
 
@@ -42,7 +42,7 @@ namespace Estacao
 			tp.Text = "Evvenor";
 			menuEstado.Items.Add("JBSS3");
 
-			delegateatualizar = new delegateAtualizar(atualizar);
+			delegateatualizar = new frmFechamentoCbot.DelegateAtualizar(atualizar);
 		}
 
 		private void dsrGrade(string acao)
