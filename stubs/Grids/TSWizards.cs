@@ -40,7 +40,6 @@ namespace TSWizards
         private PictureBox logoTopo;
         private readonly Dictionary<string, BaseStep> passos = new Dictionary<string, BaseStep>();
         private BaseStep atual;
-        private Rectangle limitesPasso;
         private string textoProximo;
         private bool encerrando;
         private AllowClose allowClose = AllowClose.Yes;
@@ -158,11 +157,11 @@ namespace TSWizards
             barraLateral.Visible = exterior;
             if (exterior)
             {
-                barraLateral.Bounds = new Rectangle(0, 0, LarguraBarraLateral, limitesPasso.Bottom);
-                panelStep.Bounds = new Rectangle(LarguraBarraLateral, 0, ClientSize.Width - LarguraBarraLateral, limitesPasso.Bottom);
+                barraLateral.Bounds = new Rectangle(0, 0, LarguraBarraLateral, botoes.Top);
+                panelStep.Bounds = new Rectangle(LarguraBarraLateral, 0, ClientSize.Width - LarguraBarraLateral, botoes.Top);
             }
             else
-                panelStep.Bounds = limitesPasso;
+                panelStep.Bounds = Rectangle.FromLTRB(0, wizardTop.Bottom + 2, ClientSize.Width, botoes.Top);
             ResumeLayout(true);
             lblTitulo.Text = passo.StepTitle;
             lblDescricao.Text = passo.StepDescription;
@@ -189,7 +188,6 @@ namespace TSWizards
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            limitesPasso = panelStep.Bounds;
             textoProximo = next.Text;
             if (LoadSteps != null)
                 LoadSteps(this, EventArgs.Empty);
