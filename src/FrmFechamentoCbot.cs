@@ -324,8 +324,6 @@ namespace Estacao
                     string dif=((decimal)dtr["diferenca"]).ToString(formatoMoeda);
                     grade[linha + r, 7] = new SourceGrid.Cells.Cell(dif);
                     grade[linha + r, 7].View = variacao < 0 ? mdlView(-1) : variacao > 0 ? mdlView(1) : mdlView(0);
-                    if (variacao != 0)
-                    { variacao -= new decimal (0.01); }                    
                     // "#0.00" always shows at least one integer digit, so -0.5 appears as
                     // "-0.50%".
                     grade[linha + r, 6] = new SourceGrid.Cells.Cell(variacao.ToString("#0.00") + "%");//variacao em porcentagem

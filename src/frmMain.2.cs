@@ -644,6 +644,8 @@ namespace Estacao
             frame.Location = ((mRibbon.RibbonButton)sender).PointToScreen(new Point(0, ((mRibbon.RibbonButton)sender).Height));
             // setPai hands the popup a reference back to this main window.
             frame.setPai(this);
+            // Soja, the first CME id of setCommodity, as the B3, ICE and NYSE popups take theirs.
+            frame.setCommodity(1);
             frame.Show();
         }
         private void btnFechaBmf_OnPopup(object sender)
