@@ -68,6 +68,8 @@ namespace Estacao
 
         private void frmClima_Activated(object sender, EventArgs e)
         {
+            // Under Mono a child's Activated comes before its Load.
+            pai = (frmMain)this.ParentForm;
             pai.ativarTarefa(tp);
             mensagemStatus(mensagem);
         }

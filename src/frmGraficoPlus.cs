@@ -76,6 +76,8 @@ namespace Estacao
 
         private void frmGraficoPlus_Activated(object sender, EventArgs e)
         {
+            // Under Mono a child's Activated comes before its Load.
+            pai = (frmMain)this.ParentForm;
             pai.ativarTarefa(tp);
         }
 

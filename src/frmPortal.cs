@@ -45,15 +45,23 @@ namespace Estacao
         {
             this.Cursor = Cursors.WaitCursor;
 
-            // A popup gets pai through setPai; a child window takes its MDI parent.
+            getPai().lblStatus.Text = "Recebendo dados...";
+            pai.Refresh();
+
+            this.wb.Navigate(endereco);
+        }
+
+        /// <summary>
+        /// A popup gets pai through setPai; a child window takes its MDI parent. navegar may run
+        /// before Load, and under Mono a child's Activated comes before its Load.
+        /// </summary>
+        private frmMain getPai()
+        {
             if (this.pai == null)
             {
                 pai = (frmMain)this.ParentForm;
             }
-            pai.lblStatus.Text = "Recebendo dados...";
-            pai.Refresh();
-
-            this.wb.Navigate(endereco);
+            return pai;
         }
 
         private void wb_Navigated(object sender, WebBrowserNavigatedEventArgs e)
@@ -65,14 +73,10 @@ namespace Estacao
         {
             this.Cursor = Cursors.WaitCursor;
 
-            if (this.pai == null)
-            {
-                pai = (frmMain)this.ParentForm;
-            }
             // The current time keeps the tabs of windows opened at different times apart.
             tp.Name = this.Name + DateTime.Now.ToString();
             tp.Text = this.Text;
-            pai.adicionarTarefa(this.tp);
+            getPai().adicionarTarefa(this.tp);
             this.navegar();
         }
 
@@ -83,7 +87,7 @@ namespace Estacao
 
         private void frmPortal_Activated(object sender, EventArgs e)
         {
-            this.pai.ativarTarefa(this.tp);
+            getPai().ativarTarefa(this.tp);
         }
 
         private void wb_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
