@@ -381,7 +381,7 @@ namespace Estacao
             try
             {
                 // Cache removal only runs when the setting asks for it, and logoff follows it. Any
-                // error is swallowed so Application.Exit is always reached.
+                // error is swallowed so the program always ends.
                 if (config.Default.limparCache)
                 {
                     funcoes.removerCache();
@@ -392,7 +392,10 @@ namespace Estacao
             { }
             finally
             {
-                Application.Exit();
+                // Application.Exit closes this window again (ApplicationExitCall); calling it from
+                // there too would loop under Mono.
+                if (e.CloseReason != CloseReason.ApplicationExitCall)
+                    Application.Exit();
             }
         }
         private void btnIndices_Click(object sender, EventArgs e)

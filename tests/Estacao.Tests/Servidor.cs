@@ -25,7 +25,13 @@ namespace Estacao.Tests
             livre.Stop();
             string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
                 "../../../../../stubs/Server/bin/Debug/net48/Server.exe"));
-            processo = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + porta) { UseShellExecute = false });
+            // Its output is not the runner's: a server left behind must not hold the runner's pipe.
+            processo = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + porta)
+                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            processo.OutputDataReceived += delegate { };
+            processo.ErrorDataReceived += delegate { };
+            processo.BeginOutputReadLine();
+            processo.BeginErrorReadLine();
             for (int i = 0; i < 100; i++)
             {
                 try { new TcpClient("127.0.0.1", porta).Close(); break; }
