@@ -6,7 +6,7 @@ export MONO_IOMAP=all LANG=pt_BR.UTF-8
 dotnet build Estacao.sln -nologo -v q || exit 1
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 out=$(mktemp)
-xvfb-run -a mono "$runner" tests/Estacao.Tests/bin/Debug/net48/Estacao.Tests.dll -noshadow 2>&1 | tee "$out"
+timeout 1500 xvfb-run -a mono "$runner" tests/Estacao.Tests/bin/Debug/net48/Estacao.Tests.dll -noshadow 2>&1 | tee "$out"
 line=$(grep -E "Total: [0-9]+" "$out" | tail -n 1)
 total=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/')
 errors=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
