@@ -165,7 +165,7 @@ namespace Estacao
       }
 
       /// <summary>
-      /// Runs on a worker thread, so status and cursor changes go through Invoke.
+      /// Runs on a worker thread, so status, cursor and chart changes go through Invoke.
       /// </summary>
       private void atualizar()
       {
@@ -183,11 +183,12 @@ namespace Estacao
 
             // The old charts are cleared first, so a failed download leaves the charts empty
             // rather than showing the previous city's.
-            this.imgChuva.Image = null;
-            this.imgTemperatura.Image = null;
+            this.Invoke((MethodInvoker)delegate { this.imgChuva.Image = null; this.imgTemperatura.Image = null; });
 
-            this.imgChuva.Image = System.Drawing.Image.FromStream(getImagem(urlb4));
-            this.imgTemperatura.Image = System.Drawing.Image.FromStream(getImagem(urlb3));
+            Image chuva = System.Drawing.Image.FromStream(getImagem(urlb4));
+            this.Invoke((MethodInvoker)delegate { this.imgChuva.Image = chuva; });
+            Image temperatura = System.Drawing.Image.FromStream(getImagem(urlb3));
+            this.Invoke((MethodInvoker)delegate { this.imgTemperatura.Image = temperatura; });
 
             this.Invoke(this.delegatemensagem, new object[] { "Concluído." });
             this.Invoke(this.delegateCursor, new object[] { true });
@@ -350,12 +351,12 @@ namespace Estacao
          // webBrowser1
          // 
          this.webBrowser1.AllowNavigation = false;
-         this.webBrowser1.Dock = System.Windows.Forms.DockStyle.Fill;
+         this.webBrowser1.Dock = System.Windows.Forms.DockStyle.Bottom;
          this.webBrowser1.IsWebBrowserContextMenuEnabled = false;
-         this.webBrowser1.Location = new System.Drawing.Point(0, 0);
+         this.webBrowser1.Location = new System.Drawing.Point(0, 464);
          this.webBrowser1.MinimumSize = new System.Drawing.Size(20, 20);
          this.webBrowser1.Name = "webBrowser1";
-         this.webBrowser1.Size = new System.Drawing.Size(693, 616);
+         this.webBrowser1.Size = new System.Drawing.Size(693, 152);
          this.webBrowser1.TabIndex = 15;
          this.webBrowser1.Url = new System.Uri("http://www.linksclima.example/estacao_links_clima.asp", System.UriKind.Absolute);
          this.webBrowser1.WebBrowserShortcutsEnabled = false;

@@ -69,12 +69,10 @@ namespace Estacao
       #region Funcões
       private void getClima()
       {
-         // CodeBase is a URI, so the directory name comes out as "file:\C:\App". Removing the
-         // first six characters leaves "C:\App", and the result is "C:\App\cache".
-         string dir = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\cache";
-         dir = dir.Substring(6, dir.Length-6);
+         // The "cache" folder beside the executable.
+         string dir = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "cache");
          string imagemb = "";
-         imagemb = dir + "\\maparod" + this.uf + ".jpg";
+         imagemb = System.IO.Path.Combine(dir, "maparod" + this.uf + ".jpg");
          // The map is downloaded only when "maparod" + uf + ".jpg" (for example, maparodSP.jpg) is
          // missing. After that, the cached file is reused and never downloaded again.
          if (!File.Exists(imagemb)) 
@@ -84,7 +82,7 @@ namespace Estacao
          }
          
          // Buscar imagem no cache
-         imagemb = dir + "\\maparod" + this.uf + ".jpg";
+         imagemb = System.IO.Path.Combine(dir, "maparod" + this.uf + ".jpg");
 
          FileStream stream1 = new FileStream(imagemb, FileMode.Open, FileAccess.Read);
          this.imgMapa.Image = System.Drawing.Image.FromStream(stream1);
@@ -155,6 +153,7 @@ namespace Estacao
                   if (this.btnEstado.Captions[x].Equals(config.Default.agroresumoUf))
                   {
                      this.btnEstado.Index = x;
+                     this.btnEstado_Click(null, null);
                   }
                }
                this.btnAtualizar_Click(null, null);
