@@ -484,7 +484,8 @@ namespace Estacao
                 // The minimum "01/01/2000" parses as 1 January 2000 under both day-first and
                 // month-first cultures.
                 this.dtFinal.MaxDate = DateTime.Now;
-                this.dtFinal.Value = System.DateTime.Now;
+                // The maximum just set: a second DateTime.Now is later than it, outside the range.
+                this.dtFinal.Value = this.dtFinal.MaxDate;
                 // The start date is one year before the end date. On 29 February, AddYears gives
                 // 28 February of the previous year.
                 dtInicial.Value = this.dtFinal.Value.AddYears(-1);
@@ -562,6 +563,9 @@ namespace Estacao
                 }
 
                 // Clima
+                // The basic set-up's "Clima & Temperatura" names no city: the window Ctrl+C opens.
+                if (config.Default.exibirClima == true)
+                    btnClima_Click(null, null);
                 if (config.Default.climaPrevisao == true || config.Default.climaHistorico == true)
                 {
                     status.Text = "Lendo previsão do tempo...";

@@ -75,7 +75,7 @@ namespace Estacao.Minha_Estacao {
 			this.Controls.Add(this.chkExibir);
 			this.Logo = ((System.Drawing.Image)(global::Estacao.Properties.Resources.wizardSideLogo));
 			this.Name = "Step1";
-			this.NextStep = "Step2";
+			this.NextStep = "StepTipo";
 			this.StepDescription = "Bem-vindo ao assistente Minha Estação!";
 			this.StepTitle = "Bem-vindo";
 			this.ShowStep += new TSWizards.ShowStepEventHandler(this.Step1_ShowStep);
@@ -94,7 +94,7 @@ namespace Estacao.Minha_Estacao {
 
 		private void chkExibir_CheckedChanged(object sender, System.EventArgs e)
 		{
-			Estacao.config.Default.meExibirBemVindo = chkExibir.Checked;
+			Estacao.config.Default.meExibirBemVindo = !chkExibir.Checked;
 		}
 
 		private void Step1_ShowStep(object sender, TSWizards.ShowStepEventArgs e)

@@ -98,7 +98,7 @@ namespace Estacao.Minha_Estacao {
 			this.lstCidade.Location = new System.Drawing.Point(58, 54);
 			this.lstCidade.Name = "lstCidade";
 			this.lstCidade.Size = new System.Drawing.Size(220, 21);
-			this.lstCidade.Sorted = true;
+			this.lstCidade.Sorted = false;
 			this.lstCidade.TabIndex = 3;
 			// 
 			// label1
@@ -249,6 +249,8 @@ namespace Estacao.Minha_Estacao {
 			DataView aux = this.tabCidades.DefaultView;
 			// All calls filter the same DefaultView, so each call replaces the previous UF filter.
 			aux.RowFilter = "UF = '" + funcoes.estado2uf(lstRegiao.SelectedItem.ToString()) + "'";
+			// Sorted here, not by the bound combo, whose sorted items no longer match SelectedValue.
+			aux.Sort = "Nome";
 			lstCidade.DataSource = aux;
 			lstCidade.DisplayMember = "Nome";
 			lstCidade.ValueMember = "Nome";

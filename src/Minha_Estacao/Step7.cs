@@ -74,6 +74,8 @@ namespace Estacao.Minha_Estacao
       // means no markets.
       config.Default.exibirAgroresumo = false;
       config.Default.exibirClima      = false;
+      config.Default.climaPrevisao    = false;
+      config.Default.climaHistorico   = false;
       config.Default.exibirGrafico    = false;
       config.Default.exibirHoje       = false;
       config.Default.bolsas           = null;

@@ -65,7 +65,7 @@ namespace Estacao.Minha_Estacao {
 			grade[0, 1].View = padraoTituloTodos;
 			grade[0, 2].View = padraoTituloTodos;
 			
-			string[] commodity = {"Cana de Açúcar", "Café", "Clima", "Frango", "Leite", "Milho", "Pecuária de Corte", "Política", "Soja", "Suíno", "Trigo"};
+			string[] commodity = {"Cana-de-Açúcar", "Café", "Clima", "Frango", "Leite", "Milho", "Pecuária de Corte", "Política", "Soja", "Suíno", "Trigo"};
 
 			// Each row gets its own view object, so changing one swatch colour leaves the other
 			// rows alone. A shared view would recolour every row.

@@ -61,6 +61,7 @@ namespace TSWizards
             SuspendLayout();
 
             lblTitulo.Font = new Font(Font, FontStyle.Bold);
+            lblTitulo.UseMnemonic = lblDescricao.UseMnemonic = false;   // "Clima & Temperatura" as written
             lblTitulo.Location = new Point(16, 8);
             lblTitulo.AutoSize = true;
             lblTitulo.BackColor = Color.Transparent;
