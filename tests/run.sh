@@ -3,6 +3,8 @@
 set -u
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all LANG=pt_BR.UTF-8
+# Each run saves its settings in a store of its own.
+export XDG_DATA_HOME=$(mktemp -d)
 dotnet build Estacao.sln -nologo -v q || exit 1
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 out=$(mktemp)

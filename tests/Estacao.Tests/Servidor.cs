@@ -47,6 +47,8 @@ namespace Estacao.Tests
             c.Estacao_wsFuturos_Futuros = b + "wsFuturos/Futuros.asmx";
             c.urlMapaRodoviario = b + "mapas/";
             c.urlClima = b + "clima/";
+            // Saved, so that a Reload keeps them.
+            c.Save();
         }
 
         public void Dispose()
