@@ -74,7 +74,8 @@ namespace Estacao {
         }
 
         private void frmCotacaoWeb_Activated(object sender, EventArgs e) {
-            pai.ativarTarefa(tp);
+            // Under Mono a maximized child is activated before its Load has set pai.
+            ((frmMain)ParentForm).ativarTarefa(tp);
         }
 
         private void wb_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e) {

@@ -307,12 +307,21 @@ namespace Estacao
         #endregion
         #region Gerenciador de janelas
         /// <summary>
+        /// A janela de cada aba. Each window adds its tab from its Load, when it is the last form
+        /// opened; the windows opened under the ribbon are not MDI children but have tabs too.
+        /// </summary>
+        private Dictionary<Boot.UI.SimpleTabPage, Form> janelaDaTarefa = new Dictionary<Boot.UI.SimpleTabPage, Form>();
+        /// <summary>
         /// Adiciona uma aba na barra de tarefas para a tarefa executada agora.
         /// </summary>
         /// <param name="tabTarefa">objeto Tab (Aba) da barra de tarefas</param>
         public void adicionarTarefa(Boot.UI.SimpleTabPage tabTarefa)
         {
             this.barraTar.Tabs.Add(tabTarefa);
+            janelaDaTarefa[tabTarefa] = Application.OpenForms[Application.OpenForms.Count - 1];
+            // Under Mono a maximized child is activated before its Load adds the tab.
+            if (janelaDaTarefa[tabTarefa] == this.ActiveMdiChild)
+                this.ativarTarefa(tabTarefa);
             // The bar only shows once it holds more than one tab, so the leading tab alone keeps
             // it hidden.
             this.barraTar.Visible = this.barraTar.Tabs.Count > 1;
@@ -329,6 +338,7 @@ namespace Estacao
             try
             {
                 this.barraTar.Tabs.Remove(tabTarefa);
+                janelaDaTarefa.Remove(tabTarefa);
                 this.Refresh();
             }
             catch (Exception erro)
@@ -350,7 +360,7 @@ namespace Estacao
                 if (this.barraTar.Tabs[i] == tabTarefa)
                 {
                     // Setting SelectedIndex raises barraTar_SelectedIndexChanged, which also
-                    // activates the matching MDI child window.
+                    // brings the tab's window forward.
                     this.barraTar.SelectedIndex = i;
                     this.Refresh();
                     break;
@@ -360,10 +370,10 @@ namespace Estacao
         #endregion
         private void barraTar_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The tab index runs one ahead of the position in MdiChildren: tab i activates
-            // MdiChildren[i - 1]. This relies on the tab bar holding one leading tab with no
-            // window behind it, with later tabs in the same order as the MDI children.
-            this.MdiChildren[barraTar.SelectedIndex - 1].Activate();
+            // A tab brings forward the window that added it; the leading tab has none.
+            Form janela;
+            if (janelaDaTarefa.TryGetValue(barraTar.Tabs[barraTar.SelectedIndex], out janela))
+                janela.Activate();
         }
 
         #endregion fim de eventos.

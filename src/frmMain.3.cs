@@ -655,7 +655,7 @@ namespace Estacao
         private void btnMercadoInter_Click(object sender, EventArgs e)
         {
             frmMercadoInter frm = new frmMercadoInter();
-            frm.MdiParent = Form.ActiveForm;
+            frm.MdiParent = this;
             frm.WindowState = FormWindowState.Maximized;
             frm.Show();
         }
@@ -663,7 +663,7 @@ namespace Estacao
         private void btnBoiMagro_Click(object sender, EventArgs e)
         {
             frmCotacaoWeb frm = new frmCotacaoWeb();
-            frm.MdiParent = Form.ActiveForm;
+            frm.MdiParent = this;
             frm.WindowState = FormWindowState.Maximized;
             frm.Show();
             // The grid page name is passed after Show, so the window is already visible when
@@ -674,7 +674,7 @@ namespace Estacao
         private void btnBoiGordo_Click(object sender, EventArgs e)
         {
             frmCotacaoWeb frm = new frmCotacaoWeb();
-            frm.MdiParent = Form.ActiveForm;
+            frm.MdiParent = this;
             frm.WindowState = FormWindowState.Maximized;
             frm.Show();
             frm.getCommodity("grid_boigordo.asp");
@@ -683,7 +683,7 @@ namespace Estacao
         private void btnSojaCot_Click(object sender, EventArgs e)
         {
             frmCotacaoWeb frm = new frmCotacaoWeb();
-            frm.MdiParent = Form.ActiveForm;
+            frm.MdiParent = this;
             frm.WindowState = FormWindowState.Maximized;
             frm.Show();
             frm.getCommodity("grid_soja.asp");
@@ -692,7 +692,7 @@ namespace Estacao
         private void btnMilhoCot_Click(object sender, EventArgs e)
         {
             frmCotacaoWeb frm = new frmCotacaoWeb();
-            frm.MdiParent = Form.ActiveForm;
+            frm.MdiParent = this;
             frm.WindowState = FormWindowState.Maximized;
             frm.Show();
             frm.getCommodity("grid_milho.asp");
@@ -701,7 +701,7 @@ namespace Estacao
         private void btnCafeCot_Click(object sender, EventArgs e)
         {
             frmCotacaoWeb frm = new frmCotacaoWeb();
-            frm.MdiParent = Form.ActiveForm;
+            frm.MdiParent = this;
             frm.WindowState = FormWindowState.Maximized;
             frm.Show();
             frm.getCommodity("grid_cafe.asp");

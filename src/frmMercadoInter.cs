@@ -80,7 +80,8 @@ namespace Estacao
 
         private void frmAnalise_Activated(object sender, EventArgs e)
         {
-            pai.ativarTarefa(tp);
+            // Under Mono a maximized child is activated before its Load has set pai.
+            ((frmMain)ParentForm).ativarTarefa(tp);
         }
 
         private void wb_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)

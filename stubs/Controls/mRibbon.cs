@@ -186,6 +186,17 @@ namespace mRibbon
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            // Mono's button leaves out a text line that does not fit between its padding and
+            // border: the one-line buttons (16 pixels high) get their text drawn here.
+            if (Text.Length > 0 && Height < Font.Height + Padding.Vertical + 9)
+            {
+                TextFormatFlags f = TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis;
+                if ((TextAlign & (ContentAlignment.TopRight | ContentAlignment.MiddleRight | ContentAlignment.BottomRight)) != 0)
+                    f |= TextFormatFlags.Right;
+                else if ((TextAlign & (ContentAlignment.TopCenter | ContentAlignment.MiddleCenter | ContentAlignment.BottomCenter)) != 0)
+                    f |= TextFormatFlags.HorizontalCenter;
+                TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, f);
+            }
             if (isPressed)
             {
                 using (Pen p = new Pen(RibbonControl.Dark(RibbonControl.BaseColor)))
