@@ -237,6 +237,8 @@ namespace Estacao
 			if (table.Rows.Count == 1)
 			{
 				erro.SetError(lstEstado, "Este estado não possui commodities!");
+				// No price row to highlight: animacao_Tick skips its turn.
+				TotalLinAnim = 0;
 			}
 			else
 			{
@@ -338,7 +340,7 @@ namespace Estacao
                     grade[sourceline, 0] = new SourceGrid.Cells.Cell("Variações");
                     grade[sourceline, 0].ColumnSpan = colunas;
                     grade[sourceline, 0].View = MDL03;
-                    grade[0, 0].Row.Height = 24;
+                    grade[sourceline, 0].Row.Height = 24;
                     sourceline++;
 
                     //linha2, os nomes variacoes e outros
@@ -829,6 +831,7 @@ namespace Estacao
         {
             int linha = 0;
             int ultLinha = 0;
+            if (TotalLinAnim <= 3) return;
             System.Random Rtotal = new Random();
             linha = Rtotal.Next(3, TotalLinAnim);
             System.Random RtimeN = new Random();

@@ -207,6 +207,8 @@ namespace Estacao
 			if (dt.Rows.Count == 1)
 			{
 				erro.SetError(lstEstado, "Este estado não possui commodities!");
+				// No price row to highlight: animacao_Tick skips its turn.
+				TotalLinAnim = 0;
 			}
 			else
 			{
@@ -738,6 +740,7 @@ namespace Estacao
 		{
 			int a = 0;
 			int aa = 0;
+			if (TotalLinAnim <= 3) return;
 			Random numrnd = new Random();
 			// Random.Next excludes the upper bound, so a row from 3 to TotalLinAnim - 1 is picked.
 			a = numrnd.Next(3,TotalLinAnim);

@@ -210,15 +210,21 @@ namespace Estacao
         }
         private void monitor()
         {
-            frmMonitor mon = new frmMonitor();
-            if (mon.temMudanca())
+            // This runs on its own thread, where an uncaught error (no answer from the service,
+            // say) would end the program: it only costs the alert.
+            try
             {
-                // Invoke runs the popup on the UI thread and blocks until it is shown, so the
-                // sound only starts after the notice appears. SND_ASYNC makes the sound call
-                // return at once.
-                this.Invoke(new DelegateAlerta(delegatealerta), "Foi identificada uma mudança de preço em sua trava de mercado!\r\nClique aqui.");
-                Som.Tocar(funcoes.getSom(), PlaySoundFlags.SND_FILENAME | PlaySoundFlags.SND_ASYNC);
+                frmMonitor mon = new frmMonitor();
+                if (mon.temMudanca())
+                {
+                    // Invoke runs the popup on the UI thread and blocks until it is shown, so the
+                    // sound only starts after the notice appears. SND_ASYNC makes the sound call
+                    // return at once.
+                    this.Invoke(new DelegateAlerta(delegatealerta), "Foi identificada uma mudança de preço em sua trava de mercado!\r\nClique aqui.");
+                    Som.Tocar(funcoes.getSom(), PlaySoundFlags.SND_FILENAME | PlaySoundFlags.SND_ASYNC);
+                }
             }
+            catch { }
         }
         private void alerta(string mensagem)
         {

@@ -105,10 +105,12 @@ namespace Estacao{
                     Regex reg1 = new Regex(regra, options);
                     string strminima = reg1.Replace(faixaMinima[i], "");
                     string strmaxima = reg1.Replace(faixaMaxima[i], "");
-                    // An empty minimum counts as zero, which no positive quote falls below.
+                    // An empty limit counts as zero, as in getMonitor: no positive quote falls
+                    // below an empty minimum, and every one is above an empty maximum.
                     decimal decMinima = strminima.Equals("") ? decimal.Zero : Convert.ToDecimal(strminima);
+                    decimal decMaxima = strmaxima.Equals("") ? decimal.Zero : Convert.ToDecimal(strmaxima);
 
-                    if (cotacao > Convert.ToDecimal(strmaxima) ||
+                    if (cotacao > decMaxima ||
                         cotacao < decMinima)
                         resposta = true;
                 }
@@ -670,19 +672,19 @@ namespace Estacao{
                     break;
 
                 //recupera os valores cotacao hoje e cotação ontem
-                decimal cotacaoHoje = Convert.ToDecimal(Regex.Replace(grade[i,3].Value.ToString(),
-                                                                                            regra, "", options));                
-                decimal cotacaoOntem = Convert.ToDecimal(Regex.Replace(grade[i,4].Value.ToString(), 
-                                                                                            regra, "", options));
+                // A row saved before its UF was picked has no quotes (empty cells): they count as zero.
+                string strHoje = Regex.Replace(grade[i,3].Value.ToString(), regra, "", options);
+                string strOntem = Regex.Replace(grade[i,4].Value.ToString(), regra, "", options);
+                decimal cotacaoHoje = strHoje.Equals("") ? decimal.Zero : Convert.ToDecimal(strHoje);
+                decimal cotacaoOntem = strOntem.Equals("") ? decimal.Zero : Convert.ToDecimal(strOntem);
                 //recupera os valores das faixas
                 decimal faixamin = Convert.ToDecimal(grade[i, 6].Value.ToString());
                 decimal faixamax = Convert.ToDecimal(grade[i, 7].Value.ToString());
                 
 
-                // A zero quote ends the whole report before the text box is written, so the box
-                // keeps its previous text. This also guards the division below.
+                // A zero quote ends the report at this row. This also guards the division below.
                 if (cotacaoOntem == decimal.Zero || cotacaoHoje == decimal.Zero)
-                    return;
+                    break;
 
                 //calcula a variacao percentual entre as cotacoes                               
                 decimal deltaP = (cotacaoHoje / cotacaoOntem) - 1;
