@@ -929,7 +929,7 @@ namespace Estacao
             int editoria = 0;
 
             editoria = editorial;
-            frmNoti.secao = editoria;
+            frmNoti.Secao = editoria;
 
             switch (btnEditoria.Text)
             {

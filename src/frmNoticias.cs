@@ -84,6 +84,8 @@ namespace Estacao {
             m_EventStopThread = new System.Threading.ManualResetEvent(false);
             m_EventThreadStopped = new System.Threading.ManualResetEvent(false);
             secao = 0;
+            this.dtInicial = System.DateTime.Now.AddDays(-3);
+            this.dtFinal = System.DateTime.Now;
         }
 
         protected override void Dispose(bool disposing) {
@@ -215,7 +217,7 @@ namespace Estacao {
             this.lblResultado.Location = new System.Drawing.Point(228, 10);
             this.lblResultado.Name = "lblResultado";
             this.lblResultado.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.lblResultado.Size = new System.Drawing.Size(415, 13);
+            this.lblResultado.Size = new System.Drawing.Size(415, 16);
             this.lblResultado.TabIndex = 5;
             this.lblResultado.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
@@ -286,12 +288,10 @@ namespace Estacao {
 
         #endregion
         /// <summary>
-        /// Defaults: the last three days up to now, page 1 and 50 rows per page.
+        /// Defaults: page 1 and 50 rows per page. The dates default to the last three days up to
+        /// now in the constructor, so the ones a caller sets before Show are kept.
         /// </summary>
         private void configurar() {
-            this.dtInicial = System.DateTime.Now.AddDays(-3);
-            this.dtFinal = System.DateTime.Now;
-
             this.paginaAtual = 1;
             this.linhasPorPagina = 50;
 
@@ -511,10 +511,10 @@ namespace Estacao {
 
                 gradeNoticia[linha, 1].View = vwLinkCelula;
 
-                gradeNoticia[linha, 2] = new SourceGrid.Cells.Cell(titulo);
+                gradeNoticia[linha, 2] = new SourceGrid.Cells.Cell(editoria);
                 gradeNoticia[linha, 2].View = vwNoticia;
 
-                gradeNoticia[linha, 3] = new SourceGrid.Cells.Cell(editoria);
+                gradeNoticia[linha, 3] = new SourceGrid.Cells.Cell(titulo);
                 gradeNoticia[linha, 3].View = vwNoticia;
 
                 // One CustomEvents instance serves every data cell. Its MouseUp opens the item of
@@ -673,8 +673,8 @@ namespace Estacao {
         }
 
         /// <summary>
-        /// configurar must run first because it sets the page, the page size and the date range
-        /// that buscar sends. The tab is registered before the first fetch.
+        /// configurar must run first because it sets the page and the page size that buscar
+        /// sends. The tab is registered before the first fetch.
         /// </summary>
         private void frmNoticias_Load(object sender, System.EventArgs e) {
             this.configurar();
@@ -767,12 +767,13 @@ namespace Estacao {
 
         /// <summary>
         /// Values 0 to 5 set the heading. Any other value is still sent to the service but leaves
-        /// the heading unchanged.
+        /// the heading unchanged. A section asked for starts again at page 1.
         /// </summary>
         public int Secao {
             get { return this.secao; }
             set {
                 this.secao = value;
+                this.paginaAtual = 1;
                 switch (this.secao) {
                     case 0:
                         lblEditoria.Text = "Visão Geral";
@@ -907,8 +908,8 @@ namespace Estacao {
                 wsNoticia.Noticia d = new wsNoticia.Noticia();
                 d.setPaginaAtual(this.paginaAtual);
                 d.setLinhasPorPagina(this.linhasPorPagina);
-                d.setDataInicialStr(this.DataInicial.ToString("MM/dd/yyyy hh:mm:ss"));
-                d.setDataFinalStr(this.DataFinal.ToString("MM/dd/yyyy hh:mm:ss"));
+                d.setDataInicialStr(this.DataInicial.ToString("MM/dd/yyyy HH:mm:ss"));
+                d.setDataFinalStr(this.DataFinal.ToString("MM/dd/yyyy HH:mm:ss"));
                 // Search text is sent only when it is longer than three characters. While it is
                 // sent, automatic refresh stays off; otherwise refresh follows noticiaAutomatizar.
                 if (this.textoBusca.Length > 3) {
@@ -928,10 +929,11 @@ namespace Estacao {
                 if (q.Tables.Count == 1) {
                     dt = q.Tables[0];
                     this.nNoticias = dt.Rows.Count;
-                    // With no rows, the paging is reset and only a message is shown; the grid is
-                    // not rebuilt.
+                    // With no rows, the paging is reset, the grid is emptied and a message is
+                    // shown.
                     if (this.nNoticias == 0) {
                         this.Invoke(this.delegatePaginar, new object[1] {0});
+                        this.Invoke(this.delegateatualizar, new object[1] {dt});
                         this.Invoke(this.delegatemensagem,
                                     new object[1] {"Nenhuma ocorrência encontrada."});
                     } else {
