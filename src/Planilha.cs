@@ -371,10 +371,10 @@ namespace Estacao
 
             // Definindo tamanho fixo
             int ncolunas = 12;
-            // Rows needed are the quote rows plus the header and statistics rows. For example, 15
-            // quotes in Real give 24 rows, and 5 quotes give 14, which is raised to the minimum of
-            // 21.
-            int nlinhas = (moeda == TipoMoeda.Ambos) ? ds.Tables[0].Rows.Count+10 : ds.Tables[0].Rows.Count + 9;
+            // Rows needed are the quote rows plus the header, blank and statistics rows. For
+            // example, 15 quotes in Real give 25 rows, and 5 quotes give 15, which is raised to the
+            // minimum of 21.
+            int nlinhas = (moeda == TipoMoeda.Ambos) ? ds.Tables[0].Rows.Count+11 : ds.Tables[0].Rows.Count + 10;
 
             // Calcular tamanho automático
             int nrows = 0;
@@ -430,7 +430,7 @@ namespace Estacao
                 string uf = (string)aUF[coluna];
 
                 // Verificando se eh dolar, corrigindo o nome
-                string titulo = ("Dólar Comercial".Equals(nome)) ? "Dólar Comercial" : (nome + " (" + uf + ")");
+                string titulo = ("Dólar (Comercial)".Equals(nome)) ? "Dólar Comercial" : (nome + " (" + uf + ")");
                 
                 // Inserir nome do commodity
                 int r = (moeda == TipoMoeda.Ambos) ? (coluna * 2 + 2) : (coluna + 2);
@@ -473,9 +473,9 @@ namespace Estacao
                 }
 
                 // Inserir so as datas e as cotacoes
-                if (tipo == TipoPlanilha.PlanilhaMinima)
+                if (tipo == TipoPlanilha.Planilha)
                 {
-                    // Only PlanilhaMinima writes one row per quote date. The other types get just
+                    // Only Planilha writes one row per quote date. The other types get just
                     // the title and the statistics block.
                     DataTable t = ds.Tables[coluna];
                     foreach (DataRow linha in t.Rows)
@@ -495,7 +495,7 @@ namespace Estacao
                         string real = "R$ " + linha[1].ToString();
 
                         // Cotação em Dolar
-                        string dolar = ("Dólar Comercial".Equals(nome)) ? "" : ("US$ " + linha[2].ToString());
+                        string dolar = ("Dólar (Comercial)".Equals(nome)) ? "" : ("US$ " + linha[2].ToString());
 
                         // Inserindo Cotações
                         SourceGrid.Cells.Cell valorReal = new SourceGrid.Cells.Cell(real);
@@ -647,7 +647,7 @@ namespace Estacao
                 DataTable dt = getDataSet().Tables[i];
 
                 // Nome do Commodity
-                string nomeCom = (((string)aCommodity[i]).Equals("Dólar Comercial")) ? (string)aCommodity[i] : (string)aCommodity[i] + "(" + (string)aUF[i] + ")";
+                string nomeCom = (((string)aCommodity[i]).Equals("Dólar (Comercial)")) ? (string)aCommodity[i] : (string)aCommodity[i] + "(" + (string)aUF[i] + ")";
 
                 // Inserir série
                 dotnetCHARTING.WinForms.Series s = new dotnetCHARTING.WinForms.Series();

@@ -855,9 +855,8 @@ namespace Estacao
             commodity = commodity.TrimEnd();
             this.Refresh();
             frmGraficoNovo frmChart = new frmGraficoNovo();
-            // Form.ActiveForm is the active top-level form, normally frmMain, so the chart opens
-            // as its MDI child.
-            frmChart.MdiParent = Form.ActiveForm;
+            // The chart opens beside this window, as a child of frmMain.
+            frmChart.MdiParent = pai;
             frmChart.gera_grafico(local, commodity);
             frmChart.Show();
 

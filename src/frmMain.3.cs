@@ -26,7 +26,7 @@ namespace Estacao
 			frmGraficoNovo frm = new frmGraficoNovo();
 			foreach (Form cf in this.MdiChildren)
 			{
-				if (cf is frmHomePage)
+				if (cf is frmGraficoNovo)
 				{
 					frm = (frmGraficoNovo)cf;
 					achouForm = true;
@@ -589,7 +589,7 @@ namespace Estacao
 		private void btnGrafEpec_1_Click(object sender, System.EventArgs e)
 		{
             frmGraficoEstr frx = new frmGraficoEstr();
-            frx.MdiParent = Form.ActiveForm;
+            frx.MdiParent = this;
             frx.setCm("pec");
             frx.Show();
 		}
@@ -597,7 +597,7 @@ namespace Estacao
 		private void btnGrafEagro_1_Click(object sender, System.EventArgs e)
 		{
             frmGraficoEstr frx = new frmGraficoEstr();
-            frx.MdiParent = Form.ActiveForm;
+            frx.MdiParent = this;
             frx.setCm("agro");
             frx.Show();
 		}

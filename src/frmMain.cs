@@ -449,7 +449,16 @@ namespace Estacao
 
         private void lnkGrafico_Click(object sender, System.EventArgs e)
         {
-
+            // Assistente de Análise Gráfica: a planilha que ele monta abre em frmGraficoPlus.
+            NovaPlanilha.DemoWizard assistente = new NovaPlanilha.DemoWizard();
+            assistente.ShowDialog();
+            if (assistente.getGerou)
+            {
+                frmGraficoPlus frm = new frmGraficoPlus();
+                frm.MdiParent = this;
+                frm.setPlanilha(assistente.getPlanilha);
+                frm.Show();
+            }
         }
 
         /// <summary>
