@@ -35,6 +35,8 @@ namespace Estacao.Tests
         {
             string cache = Path.Combine(Path.GetDirectoryName(typeof(frmMapa).Assembly.Location), "cache", "maparodAC.jpg");
             File.Delete(cache);
+            // No start-view news: its reader thread would outlive the window.
+            config.Default.exibirHoje = false;
             frmMain pai = new frmMain();
             pai.Show();
 
