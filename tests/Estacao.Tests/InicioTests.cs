@@ -11,6 +11,8 @@ namespace Estacao.Tests
         public void EntrarAbreAJanelaPrincipalComAsAbas()
         {
             config.Default.usuarioLembrarCpf = false;
+            // No start-view news: its reader thread would outlive the window.
+            config.Default.exibirHoje = false;
             frmSplash entrada = new frmSplash();
             entrada.Show();
             entrada.Controls["txtCpf"].Text = "111.444.777-35";
