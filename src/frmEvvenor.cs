@@ -762,8 +762,7 @@ namespace Estacao
 			this.Refresh();
 
 			frmGraficoNovo t = new frmGraficoNovo();
-			// The chart is parented to whichever form is active at click time.
-			t.MdiParent = System.Windows.Forms.Form.ActiveForm;
+			t.MdiParent = this.MdiParent;
 			t.gera_grafico(uf, empresa);
 			t.Show();
 		}

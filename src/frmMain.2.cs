@@ -614,8 +614,7 @@ namespace Estacao
             }
             else if (e.Shift)
             {
-                // With Shift, F1 to F10 open the commodity windows. F9 and F10 both open the same
-                // one.
+                // With Shift, F1 to F10 open the commodity windows.
                 switch (e.KeyCode)
                 {
                     case Keys.F1:
@@ -646,7 +645,7 @@ namespace Estacao
                         btnAlgodao_Click(null, null);
                         break;
                     case Keys.F10:
-                        btnAlgodao_Click(null, null);
+                        btnTrigo_Click(null, null);
                         break;
                 }
             }

@@ -485,9 +485,7 @@ namespace Estacao
         private void btnVideospec_Click(object sender, EventArgs e)
         {
             frmVideos frmvi = new frmVideos();
-            // The parent is whichever form is active at click time, taken from Form.ActiveForm,
-            // not necessarily this window.
-            frmvi.MdiParent = System.Windows.Forms.Form.ActiveForm;
+            frmvi.MdiParent = this;
             frmvi.cm = "pec";
             frmvi.WindowState = FormWindowState.Maximized;
             frmvi.Show();
@@ -497,7 +495,7 @@ namespace Estacao
         private void btnVideosagro_Click(object sender, EventArgs e)
         {
             frmVideos frmvi = new frmVideos();
-            frmvi.MdiParent = System.Windows.Forms.Form.ActiveForm;
+            frmvi.MdiParent = this;
             frmvi.cm = "agro";
             frmvi.WindowState = FormWindowState.Maximized;
             frmvi.Show();
@@ -539,7 +537,7 @@ namespace Estacao
             frmClima2 frx = new frmClima2();
             // Each click opens a separate frmClima2 instance. The code passed to setClima picks
             // the content, and open windows are not reused.
-            frx.MdiParent = Form.ActiveForm;
+            frx.MdiParent = this;
             frx.setClima("pc");
             frx.Show();
 		}
@@ -547,7 +545,7 @@ namespace Estacao
 		private void btnAchuvasacum_Click(object sender, System.EventArgs e)
 		{
             frmClima2 frx = new frmClima2();
-            frx.MdiParent = Form.ActiveForm;
+            frx.MdiParent = this;
             frx.setClima("aca");
             frx.Show();
 		}
@@ -555,7 +553,7 @@ namespace Estacao
 		private void btnPrevisaotemp_Click(object sender, System.EventArgs e)
 		{
             frmClima2 frx = new frmClima2();
-            frx.MdiParent = Form.ActiveForm;
+            frx.MdiParent = this;
             frx.setClima("pt");
             frx.Show();
 		}
@@ -563,7 +561,7 @@ namespace Estacao
 		private void btnAguadisp_Click(object sender, System.EventArgs e)
 		{
             frmClima2 frx = new frmClima2();
-            frx.MdiParent = Form.ActiveForm;
+            frx.MdiParent = this;
             frx.setClima("ads");
             frx.Show();
 		}
@@ -571,7 +569,7 @@ namespace Estacao
 		private void btnAnomaliachuvas_Click(object sender, System.EventArgs e)
 		{
             frmClima2 frx = new frmClima2();
-            frx.MdiParent = Form.ActiveForm;
+            frx.MdiParent = this;
             frx.setClima("ac");
             frx.Show();
 		}
@@ -605,7 +603,7 @@ namespace Estacao
 		private void btnClimaBr_Click(object sender, System.EventArgs e)
 		{
             frmClima2 frx = new frmClima2();
-            frx.MdiParent = Form.ActiveForm;
+            frx.MdiParent = this;
             frx.setClima("br");
             frx.WindowState = FormWindowState.Maximized;
             frx.Show();
@@ -614,7 +612,7 @@ namespace Estacao
 		private void btnClimaAr_Click(object sender, System.EventArgs e)
 		{
             frmClima2 frx = new frmClima2();
-            frx.MdiParent = Form.ActiveForm;
+            frx.MdiParent = this;
             frx.setClima("ar");
             frx.WindowState = FormWindowState.Maximized;
             frx.Show();
@@ -623,7 +621,7 @@ namespace Estacao
         private void btnClimaEua_Click(object sender, EventArgs e)
         {
             frmClima2 frx = new frmClima2();
-            frx.MdiParent = Form.ActiveForm;
+            frx.MdiParent = this;
             frx.setClima("eua");
             frx.WindowState = FormWindowState.Maximized;
             frx.Show();
@@ -638,7 +636,7 @@ namespace Estacao
         private void btnPrevisao_Click(object sender, System.EventArgs e)
         {
             frmClima frx = new frmClima();
-            frx.MdiParent = Form.ActiveForm;
+            frx.MdiParent = this;
             frx.Show();
         }
 
@@ -711,7 +709,7 @@ namespace Estacao
         private void btnSpr_Click_1(object sender, EventArgs e)
         {
             frmSpr frm = new frmSpr();
-            frm.MdiParent = Form.ActiveForm;
+            frm.MdiParent = this;
             frm.WindowState = FormWindowState.Maximized;
             frm.Show();
         }
@@ -719,7 +717,7 @@ namespace Estacao
         private void btnMeuMercado_Click_1(object sender, EventArgs e)
         {
             frmMeuMercado frm = new frmMeuMercado();
-            frm.MdiParent = Form.ActiveForm;
+            frm.MdiParent = this;
             frm.WindowState = FormWindowState.Maximized;
             frm.Show();
             // The CPF is handed over after the window is shown. The window receives usrCpf as it

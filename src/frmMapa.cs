@@ -85,7 +85,7 @@ namespace Estacao
          imagemb = System.IO.Path.Combine(dir, "maparod" + this.uf + ".jpg");
 
          FileStream stream1 = new FileStream(imagemb, FileMode.Open, FileAccess.Read);
-         this.imgMapa.Image = System.Drawing.Image.FromStream(stream1);
+         this.imgMapa.Image = new Bitmap(System.Drawing.Image.FromStream(stream1));
       }
 
       /// <summary>

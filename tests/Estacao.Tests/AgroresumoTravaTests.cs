@@ -2,6 +2,7 @@ using System;
 using System.Collections.Specialized;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -95,6 +96,12 @@ namespace Estacao.Tests
             DataTable tabela = new wsEvvenor.evvenor().EvveNor("Locais").Tables[0];
             Assert.Contains(tabela.Rows.Cast<DataRow>(), l => l[0].ToString() == "JBS");
             ConfereResumo(grade, tabela);
+
+            // The chart icon on JBS's row opens its chart under the main window.
+            int jbs = 3 + tabela.Rows.IndexOf(tabela.Rows.Cast<DataRow>().First(l => l[0].ToString() == "JBS"));
+            typeof(frmEvvenor).GetMethod("chartClickEvent_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f,
+                new object[] { new SourceGrid.CellContext(grade, new SourceGrid.Position(jbs, 11), grade[jbs, 11]), EventArgs.Empty });
+            Assert.StartsWith("Análise Gráfica - JBS", pai.MdiChildren.OfType<frmGraficoNovo>().Single().Text);
             pai.Dispose();
         }
 

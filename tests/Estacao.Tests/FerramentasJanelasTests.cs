@@ -8,7 +8,8 @@ using Xunit;
 namespace Estacao.Tests
 {
     /// <summary>
-    /// AgroCalc, and the task bar of the main window (portal pages, quotes, a ribbon popup).
+    /// AgroCalc, the task bar of the main window (portal pages, quotes, a ribbon popup) and the
+    /// side bar's keys.
     /// </summary>
     [Collection("servidor")]
     public class FerramentasJanelasTests
@@ -84,6 +85,19 @@ namespace Estacao.Tests
             Assert.Same(atacado, principal.ActiveMdiChild);
             barra.SelectedIndex = antes + 1;
             Assert.Same(cotacao, principal.ActiveMdiChild);
+            principal.Close();
+        }
+
+        /// <summary>Shift+F10 opens the analysis of the side bar's tenth button, Trigo.</summary>
+        [Fact]
+        public void ShiftF10AbreAAnaliseDoTrigo()
+        {
+            config.Default.exibirHoje = false;
+            frmMain principal = new frmMain();
+            principal.Show();
+            config.Default.exibirHoje = true;
+            typeof(frmMain).GetMethod("frmMain_KeyDown", privado).Invoke(principal, new object[] { null, new KeyEventArgs(Keys.Shift | Keys.F10) });
+            Assert.Equal(10, principal.MdiChildren.OfType<frmAnalise>().Single().Mercado);
             principal.Close();
         }
     }

@@ -1,12 +1,17 @@
+using System;
+using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using Boot.UI;
 using Xunit;
 
 namespace Estacao.Tests
 {
     /// <summary>
     /// Ajuda → "Mapa do brasil" (frmMapa): the road map of the chosen state, downloaded once and
-    /// then read from the cache folder beside the executable.
+    /// then read from the cache folder beside the executable; the Clima tab's windows.
     /// </summary>
     [Collection("servidor")]
     public class MapaTests
@@ -27,7 +32,16 @@ namespace Estacao.Tests
             estado.PerformClick();
             Assert.Equal("Acre", estado.Text);
             ((Button)frm.Controls.Find("btnAtualizar", true)[0]).PerformClick();
-            return (PictureBox)frm.Controls.Find("imgMapa", true)[0];
+            PictureBox img = (PictureBox)frm.Controls.Find("imgMapa", true)[0];
+            // As painted on the screen: the stand-in's white map, not the box's background.
+            Application.DoEvents();
+            using (Bitmap tela = new Bitmap(1, 1))
+            {
+                using (Graphics g = Graphics.FromImage(tela))
+                    g.CopyFromScreen(img.PointToScreen(new Point(200, 150)), Point.Empty, tela.Size);
+                Assert.Equal(Color.White.ToArgb(), tela.GetPixel(0, 0).ToArgb());
+            }
+            return img;
         }
 
         [Fact]
@@ -61,6 +75,23 @@ namespace Estacao.Tests
                 config.Default.urlMapaRodoviario = endereco;
                 pai.Dispose();
             }
+        }
+
+        /// <summary>Clima → Brasil, Argentina, Estados Unidos and Previsão do tempo open under the main window, each with its tab.</summary>
+        [Fact]
+        public void BotoesDeClimaAbremSobAJanelaPrincipal()
+        {
+            config.Default.exibirHoje = false;
+            frmMain pai = new frmMain();
+            pai.Show();
+            SimpleTabControl barra = (SimpleTabControl)pai.Controls.Find("barraTar", true)[0];
+            int antes = barra.Tabs.Count;
+            foreach (string botao in new[] { "btnClimaBr_Click", "btnClimaAr_Click", "btnClimaEua_Click", "btnPrevisao_Click" })
+                typeof(frmMain).GetMethod(botao, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pai, new object[] { null, EventArgs.Empty });
+            Assert.Equal(new[] { "Clima - Brasil", "Clima - Argentina", "Clima - Estados Unidos", "Clima - Previsão" },
+                barra.Tabs.Skip(antes).Select(t => t.Text).ToArray());
+            Assert.Equal(4, pai.MdiChildren.Length);
+            pai.Dispose();
         }
     }
 }
