@@ -199,7 +199,7 @@ namespace Estacao.Minha_Estacao {
 			this.Logo = ((System.Drawing.Image)(global::Estacao.Properties.Resources.wizardSideLogo));
 			this.Name = "Step2";
 			this.NextStep = "Step3";
-			this.PreviousStep = "Step1";
+			this.PreviousStep = "StepTipo";
 			this.StepDescription = "Indique os filtros de destaque para notícias recebidas.";
 			this.StepTitle = "Campo Digital Hoje";
 			this.ShowStep += new TSWizards.ShowStepEventHandler(this.Step2_ShowStep);

@@ -131,7 +131,7 @@ namespace Estacao.NovaPlanilha
 
         private void chkExibir_CheckedChanged(object sender, System.EventArgs e)
         {
-            config.Default.meExibirBemVindo = chkExibir.Checked;
+            config.Default.meExibirBemVindo = !chkExibir.Checked;
         }
 
         #region ShowStep Event

@@ -56,8 +56,8 @@ namespace Estacao.Tests
             Assert.Equal("Soja (PR)", celula(1, 2));
             Assert.Equal("Milho (PR)", celula(1, 3));
             Assert.Equal(new[] { soja2023, soja2025, milho2023, milho2025 }, new[] { celula(2, 2), celula(4, 2), celula(2, 3), celula(4, 3) });
-            Assert.StartsWith("01/06/2023", celula(2, 1));
-            Assert.StartsWith("02/06/2025", celula(4, 1));
+            Assert.Equal("01/06/2023", celula(2, 1));
+            Assert.Equal("02/06/2025", celula(4, 1));
             // Below a blank row: "Cotações:", then Mínima, Máxima, Média, Valor Inicial, Valor Final, Variação.
             Assert.Equal("Mínima:", celula(7, 1));
             Assert.Equal(new[] { sojaMinima, sojaMaxima, sojaMinima, sojaMaxima, sojaVariacao },
@@ -77,7 +77,7 @@ namespace Estacao.Tests
         {
             Func<string, Control> achar = nome => w.Controls.Find(nome, true)[0];
             Button proximo = Todos(w).OfType<Button>().First(b => b.Text == "&Próximo" || b.Text == "&Finalizar");
-            if (w.GetStep("Step1").Visible) proximo.PerformClick();
+            if (w.GetStep("Step1").Parent != null) proximo.PerformClick();
 
             ((RadioButton)achar("opc2")).Checked = true;
             ((DateTimePicker)achar("dtInicial")).Value = new DateTime(2023, 1, 1);
@@ -98,6 +98,22 @@ namespace Estacao.Tests
             ((RadioButton)achar("opcTipo1")).Checked = true;
             proximo.PerformClick();
             proximo.PerformClick();
+        }
+
+        /// <summary>The assistant's welcome shows, on a fresh settings store, until its "não exibir" box is ticked.</summary>
+        [Fact]
+        public void BoasVindasAteMarcarNaoExibir()
+        {
+            config.Default.meExibirBemVindo = true;
+            DemoWizard w = new DemoWizard();
+            w.Show();
+            Assert.NotNull(w.GetStep("Step1").Parent);
+            ((CheckBox)w.Controls.Find("chkExibir", true)[0]).Checked = true;
+            w.Dispose();
+            w = new DemoWizard();
+            w.Show();
+            Assert.Null(w.GetStep("Step1").Parent);
+            w.Dispose();
         }
 
         static System.Collections.Generic.IEnumerable<Control> Todos(Control c)

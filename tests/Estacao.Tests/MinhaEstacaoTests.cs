@@ -37,6 +37,7 @@ namespace Estacao.Tests
         class Assistente : DemoWizard
         {
             public void Proximo() { next.PerformClick(); }
+            public void Voltar() { back.PerformClick(); }
             public bool Mostra(string passo) { return GetStep(passo).Parent == panelStep; }
             public T Controle<T>(string passo, string nome) where T : Control { return (T)GetStep(passo).Controls.Find(nome, true)[0]; }
         }
@@ -101,11 +102,13 @@ namespace Estacao.Tests
             a.Controle<RadioButton>("StepTipo", "radioButton2").Checked = true;   // "Avançada"
             a.Proximo();
             Assert.True(a.Mostra("Step2"));
+            a.Voltar();
+            Assert.True(a.Mostra("StepTipo"));
+            a.Proximo();
             a.Controle<CheckBox>("Step2", "chkExibir").Checked = true;
             a.Proximo();
+            // The first entry of the state list, the region Nordeste, and its first city.
             a.Controle<CheckBox>("Step3", "chkExibir").Checked = true;
-            a.Controle<ComboBox>("Step3", "lstRegiao").Text = "Paraná";
-            a.Controle<ComboBox>("Step3", "lstCidade").Text = "Londrina";
             a.Controle<CheckBox>("Step3", "chkPrevisao").Checked = true;
             a.Controle<CheckBox>("Step3", "chkHistorico").Checked = true;
             a.Proximo();
@@ -122,7 +125,7 @@ namespace Estacao.Tests
             a.Proximo();
             Assert.False(a.Visible);
 
-            Assert.Equal("Londrina-PR", config.Default.climaCidade);
+            Assert.Equal("Juazeiro-NE", config.Default.climaCidade);
             Assert.Equal("Soja", config.Default.graficoCom);
             Assert.Equal(new[] { typeof(frmClima), typeof(frmClimaHistorico), typeof(frmCmeOnline), typeof(frmGraficoNovo), typeof(frmNoticias) }, Inicio());
         }
