@@ -245,12 +245,12 @@ namespace Server
         {
             // Column 1 is always reais and column 2 dollars; "valor" is the currency asked for.
             DataTable t = new DataTable("Cotacoes");
-            t.Columns.Add("data", typeof(DateTime));
+            t.Columns.Add("data", typeof(string));
             t.Columns.Add(emDolar ? "valorReal" : "valor", typeof(decimal));
             t.Columns.Add(emDolar ? "valor" : "valorDolar", typeof(decimal));
             foreach (Linha l in Serie(nome, uf).Where(l => l.Data >= inicio.Date && l.Data <= fim))
             {
-                t.Rows.Add(l.Data, l.Valor, EmDolar(l.Valor, l.Data));
+                t.Rows.Add(Dia(l.Data), l.Valor, EmDolar(l.Valor, l.Data));
             }
             return NovoDataSet(t);
         }
@@ -263,7 +263,7 @@ namespace Server
             {
                 List<Linha> serie = Serie(nome, cotacoes.Any(l => l.A == nome && l.B == uf) ? uf : "");
                 Linha ultima = serie.LastOrDefault(l => l.Data <= DateTime.Now);
-                AdicionarResumo(t, nome, ultima == null ? "" : ultima.Data.ToString("dd/MM/yyyy"), serie);
+                AdicionarResumo(t, nome, ultima == null ? "" : Dia(ultima.Data), serie);
             }
             return NovoDataSet(t);
         }
@@ -319,9 +319,9 @@ namespace Server
             // Each contract's last two closings: date and value, the change in percent and the difference.
             DataTable t = new DataTable("Futuros");
             t.Columns.Add("contrato", typeof(string));
-            t.Columns.Add("dataUltimo", typeof(DateTime));
+            t.Columns.Add("dataUltimo", typeof(string));
             t.Columns.Add("valorUltimo", typeof(decimal));
-            t.Columns.Add("dataAnterior", typeof(DateTime));
+            t.Columns.Add("dataAnterior", typeof(string));
             t.Columns.Add("valorAnterior", typeof(decimal));
             t.Columns.Add("variacao", typeof(decimal));
             t.Columns.Add("diferenca", typeof(decimal));
@@ -329,12 +329,18 @@ namespace Server
             {
                 List<Linha> f = futuros.Where(l => l.A == id && l.B == contrato).OrderBy(l => l.Data).ToList();
                 Linha ultimo = f[f.Count - 1], anterior = f.Count > 1 ? f[f.Count - 2] : ultimo;
-                t.Rows.Add(contrato, ultimo.Data, ultimo.Valor, anterior.Data, anterior.Valor,
+                t.Rows.Add(contrato, Dia(ultimo.Data), ultimo.Valor, Dia(anterior.Data), anterior.Valor,
                            Math.Round((ultimo.Valor / anterior.Valor - 1) * 100, 2), ultimo.Valor - anterior.Valor);
             }
             return NovoDataSet(t);
         }
         #endregion
+
+        /// <summary>The date as the callers show it: "dd/MM/yyyy", no time.</summary>
+        static string Dia(DateTime data)
+        {
+            return data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+        }
 
         static DataSet NovoDataSet(DataTable t)
         {

@@ -35,6 +35,9 @@ namespace Estacao.Tests
             // dados/futuros.csv, id 1: three contracts, each with its closings of 10 and 11/12/2026.
             Assert.Equal(4, grade.RowsCount);
             Assert.Equal(new object[] { "Jan/27", "Mar/27", "Mai/27" }, new[] { grade[1, 1].Value, grade[2, 1].Value, grade[3, 1].Value });
+            // The dates as written, with no time.
+            Assert.Equal("Data: 11/12/2026", popup.Controls.Find("lblData", true)[0].Text);
+            Assert.Equal(new object[] { "11/12/2026", "10/12/2026" }, new[] { grade[1, 2].Value, grade[1, 4].Value });
             Assert.Equal(" 1.085,50", grade[1, 3].Value);
             Assert.Equal(" 1.079,25", grade[1, 5].Value);
             // 1085.50 / 1079.25 - 1 = 0.579 %, and the difference 6.25.
