@@ -14,20 +14,6 @@ namespace Estacao.Tests
     [Collection("servidor")]
     public class AgroresumoTravaTests
     {
-        /// <summary>
-        /// The main window, shown (its MDI children load only then); its start view without the
-        /// news window.
-        /// </summary>
-        static frmMain Principal()
-        {
-            bool hoje = config.Default.exibirHoje;
-            config.Default.exibirHoje = false;
-            frmMain pai = new frmMain();
-            pai.Show();
-            config.Default.exibirHoje = hoje;
-            return pai;
-        }
-
         static SourceGrid.Grid Grade(Form f)
         {
             return (SourceGrid.Grid)f.Controls.Find("grade", true)[0];
@@ -62,7 +48,7 @@ namespace Estacao.Tests
         [Fact]
         public void AgroResumoMostraOQueOServidorCalculouParaOEstadoEscolhido()
         {
-            frmMain pai = Principal();
+            frmMain pai = Janelas.Principal();
             frmAgroresumo f = new frmAgroresumo();
             f.MdiParent = pai;
             f.Show();
@@ -86,7 +72,7 @@ namespace Estacao.Tests
         [Fact]
         public void AgroAcoesMostraAsAcoesDoServidor()
         {
-            frmMain pai = Principal();
+            frmMain pai = Janelas.Principal();
             frmEvvenor f = new frmEvvenor();
             f.MdiParent = pai;
             f.Show();
@@ -112,7 +98,7 @@ namespace Estacao.Tests
                                          config.Default.monitorMinima, config.Default.monitorMaxima };
             try
             {
-                frmMain pai = Principal();
+                frmMain pai = Janelas.Principal();
                 frmMonitor mon = new frmMonitor();
                 mon.MdiParent = pai;
                 mon.Show();

@@ -12,17 +12,6 @@ namespace Estacao.Tests
     {
         const BindingFlags privado = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        /// <summary>The main window, shown (its MDI children load only then), its start view without the news window.</summary>
-        static frmMain Principal()
-        {
-            bool hoje = config.Default.exibirHoje;
-            config.Default.exibirHoje = false;
-            frmMain pai = new frmMain();
-            pai.Show();
-            config.Default.exibirHoje = hoje;
-            return pai;
-        }
-
         /// <summary>
         /// Ctrl+G: the assistant with Soja and Milho in Paraná from 01/01/2023 to 31/12/2025 (the
         /// June quotes of 2023, 2024 and 2025), sheet only, opens frmGraficoPlus with the quotes by
@@ -34,7 +23,7 @@ namespace Estacao.Tests
         public void AssistenteMontaPlanilhaESeries(bool emReal, string soja2023, string soja2025, string milho2023, string milho2025,
                                                   string sojaMinima, string sojaMaxima, string sojaVariacao, double sojaPrimeiro, double milhoUltimo)
         {
-            frmMain principal = Principal();
+            frmMain principal = Janelas.Principal();
             Exception falha = null;
             Timer t = new Timer();
             t.Interval = 50;
@@ -129,7 +118,7 @@ namespace Estacao.Tests
         [Fact]
         public void IconeDoAgroResumoAbreOGrafico()
         {
-            frmMain principal = Principal();
+            frmMain principal = Janelas.Principal();
             frmAgroresumo resumo = new frmAgroresumo();
             resumo.MdiParent = principal;
             resumo.Show();

@@ -50,12 +50,7 @@ namespace Estacao.Tests
         [Fact]
         public void BarraDeTarefasSegueAsJanelas()
         {
-            // The start view's news window reads on a thread of its own, which would outlive the
-            // test.
-            config.Default.exibirHoje = false;
-            frmMain principal = new frmMain();
-            principal.Show();
-            config.Default.exibirHoje = true;
+            frmMain principal = Janelas.Principal();
             SimpleTabControl barra = (SimpleTabControl)principal.Controls.Find("barraTar", true)[0];
             int antes = barra.Tabs.Count;
 
@@ -92,10 +87,7 @@ namespace Estacao.Tests
         [Fact]
         public void ShiftF10AbreAAnaliseDoTrigo()
         {
-            config.Default.exibirHoje = false;
-            frmMain principal = new frmMain();
-            principal.Show();
-            config.Default.exibirHoje = true;
+            frmMain principal = Janelas.Principal();
             typeof(frmMain).GetMethod("frmMain_KeyDown", privado).Invoke(principal, new object[] { null, new KeyEventArgs(Keys.Shift | Keys.F10) });
             Assert.Equal(10, principal.MdiChildren.OfType<frmAnalise>().Single().Mercado);
             principal.Close();

@@ -49,10 +49,7 @@ namespace Estacao.Tests
         {
             string cache = Path.Combine(Path.GetDirectoryName(typeof(frmMapa).Assembly.Location), "cache", "maparodAC.jpg");
             File.Delete(cache);
-            // No start-view news: its reader thread would outlive the window.
-            config.Default.exibirHoje = false;
-            frmMain pai = new frmMain();
-            pai.Show();
+            frmMain pai = Janelas.Principal();
 
             // The stand-in answers /mapas/AC.jpg with its blank 400x300 image.
             PictureBox img = Exibir(Mapa(pai));
@@ -81,9 +78,7 @@ namespace Estacao.Tests
         [Fact]
         public void BotoesDeClimaAbremSobAJanelaPrincipal()
         {
-            config.Default.exibirHoje = false;
-            frmMain pai = new frmMain();
-            pai.Show();
+            frmMain pai = Janelas.Principal();
             SimpleTabControl barra = (SimpleTabControl)pai.Controls.Find("barraTar", true)[0];
             int antes = barra.Tabs.Count;
             foreach (string botao in new[] { "btnClimaBr_Click", "btnClimaAr_Click", "btnClimaEua_Click", "btnPrevisao_Click" })

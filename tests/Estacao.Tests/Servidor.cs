@@ -57,6 +57,23 @@ namespace Estacao.Tests
         }
     }
 
+    static class Janelas
+    {
+        /// <summary>
+        /// The main window, shown (its MDI children load only then); its start view without the
+        /// news window, whose reader thread would outlive the test.
+        /// </summary>
+        public static frmMain Principal()
+        {
+            bool hoje = config.Default.exibirHoje;
+            config.Default.exibirHoje = false;
+            frmMain pai = new frmMain();
+            pai.Show();
+            config.Default.exibirHoje = hoje;
+            return pai;
+        }
+    }
+
     [CollectionDefinition("servidor")]
     public class ServidorColecao : ICollectionFixture<Servidor> { }
 }
