@@ -219,9 +219,11 @@ namespace Estacao
             bool segue = false;
             try
             {
-                // Each call starts from an empty DataSet, so tables from an earlier load are not
-                // kept alongside the new ones.
+                // Each call starts from an empty DataSet and empty statistics, so tables and
+                // statistics from an earlier load are not kept alongside the new ones.
                 ds = new DataSet();
+                aEst.Clear();
+                aEstDol.Clear();
                 // Carrega tabelas no banco de dados
                 for (int i = 0; i < aCommodity.Count; i++)
                 {
@@ -386,9 +388,9 @@ namespace Estacao
             // Definir pagina simples
             else
             {
-                // Every type other than Planilha gets exactly 10 rows, whatever the number of
-                // quotes.
-                nrows = 10;
+                // Every type other than Planilha gets exactly 10 rows (11 in Ambos, whose title
+                // takes two), whatever the number of quotes.
+                nrows = (moeda == TipoMoeda.Ambos) ? 11 : 10;
             }
 
             // Dimensioando grade
@@ -563,8 +565,8 @@ namespace Estacao
                     StatsCommodity e = (StatsCommodity)aEst[i];
                     StatsCommodity eD = (StatsCommodity)aEstDol[i];
 
-                    // Obter coluna
-                    r = i + 2;
+                    // Obter coluna: in Ambos table i takes columns 2i+2 (reais) and 2i+3 (dollars)
+                    r = (moeda == TipoMoeda.Ambos) ? (i * 2 + 2) : (i + 2);
 
                     // Montar moeda
                     switch (moeda)
@@ -573,15 +575,15 @@ namespace Estacao
                             grade[l, r] = new SourceGrid.Cells.Cell(e.fMinima.ToString(formatoReal));
                             grade[l + 1, r] = new SourceGrid.Cells.Cell(e.fMaxima.ToString(formatoReal));
                             grade[l + 2, r] = new SourceGrid.Cells.Cell(e.fMedia.ToString(formatoReal));
-                            grade[l + 3, r] = new SourceGrid.Cells.Cell(eD.fVariacao.ToString(formatoPorc) + "%");
-                            grade[l, r * 2 + 1] = new SourceGrid.Cells.Cell(eD.fMinima.ToString(formatoDolar));
-                            grade[l + 1, r * 2 + 1] = new SourceGrid.Cells.Cell(eD.fMaxima.ToString(formatoDolar));
-                            grade[l + 2, r * 2 + 1] = new SourceGrid.Cells.Cell(eD.fMedia.ToString(formatoDolar));
-                            grade[l + 3, r] = new SourceGrid.Cells.Cell(eD.fVariacao.ToString(formatoPorc) + "%");
-                            grade[l, r * 2 + 1].View = c1;
-                            grade[l + 1, r * 2 + 1].View = c2;
-                            grade[l + 2, r * 2 + 1].View = c1;
-                            grade[l + 3, r].View = c2;
+                            grade[l + 5, r] = new SourceGrid.Cells.Cell(e.fVariacao.ToString(formatoPorc) + "%");
+                            grade[l, r + 1] = new SourceGrid.Cells.Cell(eD.fMinima.ToString(formatoDolar));
+                            grade[l + 1, r + 1] = new SourceGrid.Cells.Cell(eD.fMaxima.ToString(formatoDolar));
+                            grade[l + 2, r + 1] = new SourceGrid.Cells.Cell(eD.fMedia.ToString(formatoDolar));
+                            grade[l + 5, r + 1] = new SourceGrid.Cells.Cell(eD.fVariacao.ToString(formatoPorc) + "%");
+                            grade[l, r + 1].View = c1;
+                            grade[l + 1, r + 1].View = c2;
+                            grade[l + 2, r + 1].View = c1;
+                            grade[l + 5, r + 1].View = c2;
                             break;
                         case TipoMoeda.Real:
                             // In a custom numeric format the "." stands for the current culture's

@@ -83,7 +83,14 @@ namespace Estacao
 				     ds = ws.AgroResumo(uf);
                     
 				}
-				catch {}
+				catch
+				{
+					// No answer: the grid keeps what it shows and the state button tells why; the
+					// minute timer asks again.
+					erro.SetError(lstEstado, "Não foi possível ler o agroresumo. Verifique sua conexão com a internet e tente novamente.");
+					ws.Dispose();
+					return;
+				}
 			}
 			ws.Dispose();
 			DataTable table  = ds.Tables[0];
@@ -404,9 +411,9 @@ namespace Estacao
                     // positive shows "0.00%" in blue.
                     for (int dia = 3; dia < 10; dia++)
                     {
-                        // This unboxing cast sits outside any try, so a DBNull or non-decimal
-                        // value here ends dsrGrade with an exception.
-                        decimal percentual = (decimal)linha[dia];
+                        // An empty earlier price counts as 0, as column 5 above, and leaves the
+                        // cell blank.
+                        decimal percentual = linha[dia].ToString().Equals("") ? 0 : (decimal)linha[dia];
                         if (percentual > 0)
                         {
                             decimal calculo = 0;

@@ -169,6 +169,9 @@ namespace Estacao
 			this.wb.Size = new System.Drawing.Size(638, 478);
 			this.wb.TabIndex = 22;
 			this.wb.WebBrowserShortcutsEnabled = false;
+			this.wb.Navigating += new System.Windows.Forms.WebBrowserNavigatingEventHandler(this.wb_Navigating);
+			this.wb.Navigated += new System.Windows.Forms.WebBrowserNavigatedEventHandler(this.wb_Navigated);
+			this.wb.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.wb_DocumentCompleted);
 			// 
 			// frmCmeOnline
 			// 

@@ -54,7 +54,15 @@ namespace Estacao
 				try
 				{
 					ds = ws.EvveNor(acao);
-				}catch {}
+				}
+				catch
+				{
+					// No answer: the grid keeps what it shows and the share button tells why; the
+					// minute timer asks again.
+					erro.SetError(lstEstado, "Não foi possível ler as agroações. Verifique sua conexão com a internet e tente novamente.");
+					ws.Dispose();
+					return;
+				}
 			}
 			ws.Dispose();
 
@@ -375,7 +383,8 @@ namespace Estacao
 					// for example "10.00%".
 					for (int tt = 3; tt < 10; tt++)
 					{
-						decimal valor2 = (decimal)dr[tt];
+						// An empty close counts as 0, as dr[2] above, and leaves the cell blank.
+						decimal valor2 = dr[tt].ToString().Equals("") ? 0m : (decimal)dr[tt];
 						if (valor2 > 0)
 						{
 							decimal varia = 0m;

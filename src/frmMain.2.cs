@@ -376,9 +376,10 @@ namespace Estacao
         #endregion
         private void barraTar_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // A tab brings forward the window that added it; the leading tab has none.
+            // A tab brings forward the window that added it; the leading tab has none, and with no
+            // tab selected (-1) there is nothing to bring forward.
             Form janela;
-            if (janelaDaTarefa.TryGetValue(barraTar.Tabs[barraTar.SelectedIndex], out janela))
+            if (barraTar.SelectedIndex >= 0 && janelaDaTarefa.TryGetValue(barraTar.Tabs[barraTar.SelectedIndex], out janela))
                 janela.Activate();
         }
 
@@ -722,6 +723,8 @@ namespace Estacao
             }
             else
             {
+                // Not shown: it must not stay behind as a hidden child.
+                frm.Dispose();
             }
             this.Cursor = Cursors.Default;
         }

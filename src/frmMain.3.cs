@@ -629,8 +629,11 @@ namespace Estacao
 
 		private void btnGraficoPainel_Click(object sender, System.EventArgs e)
 		{
-            frmGraficoNovo frx = new frmGraficoNovo();
-            frx.ScriptDiv("hide", "container");
+            // The chart window already open, as btnAnalise finds it.
+            frmGraficoNovo frx = null;
+            foreach (Form cf in this.MdiChildren)
+                if (cf is frmGraficoNovo) { frx = (frmGraficoNovo)cf; break; }
+            if (frx != null) frx.ScriptDiv("hide", "container");
 		}
 
         private void btnPrevisao_Click(object sender, System.EventArgs e)

@@ -464,8 +464,7 @@ namespace Estacao
         /// <summary>
         /// Builds the personalised start view: closes all MDI windows, then opens only the windows
         /// enabled in config.Default, then tiles them. The steps run in order on the UI thread. Any
-        /// exception ends the remaining steps without a message, and only the final Refresh still
-        /// runs.
+        /// exception ends the remaining steps; the cursor comes back and the status bar tells why.
         /// </summary>
         public void btnMinhaEstacao_Click(object sender, System.Windows.Forms.MouseEventArgs e)
         {
@@ -648,6 +647,8 @@ namespace Estacao
             }
             catch (Exception ex)
             {
+                Cursor = Cursors.Default;
+                lblStatus.Text = "Não foi possível montar a Minha Estação: " + ex.Message;
             }
             this.Refresh();
         }

@@ -55,8 +55,7 @@ namespace Estacao
         /// </summary>
         public void ScriptDiv(string func, string div)
         {
-            object[] o = new object[] { func };
-            // The function name is also passed as its only argument.
+            object[] o = new object[] { div };
             webBrowser1.Document.InvokeScript(func, o);
         }
 

@@ -13,9 +13,8 @@ namespace Estacao
         {
             try
             {
-                wsSeguranca.Autenticacao a = new Estacao.wsSeguranca.Autenticacao();
-                a.Pong(Estacao.config.Default.usuarioCpf);
-                a.Dispose();
+                using (wsSeguranca.Autenticacao a = new Estacao.wsSeguranca.Autenticacao())
+                    a.Pong(Estacao.config.Default.usuarioCpf);
             }
             catch (Exception)
             {
@@ -28,8 +27,8 @@ namespace Estacao
         /// </summary>
         static public void logoff()
         {
-            wsSeguranca.Autenticacao a = new Estacao.wsSeguranca.Autenticacao();
-            a.Logoff(Estacao.config.Default.usuarioCpf);
+            using (wsSeguranca.Autenticacao a = new Estacao.wsSeguranca.Autenticacao())
+                a.Logoff(Estacao.config.Default.usuarioCpf);
 
             // Cpf and password are cleared and saved only when the user did not ask to be
             // remembered. Otherwise both persist for the next login.

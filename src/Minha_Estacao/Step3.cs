@@ -39,8 +39,10 @@ namespace Estacao.Minha_Estacao {
 			lstRegiao.SelectedIndex = 0;
 			if (Estacao.config.Default.climaHistorico || Estacao.config.Default.climaPrevisao) {
 				// The cidade getter stores climaCidade as city-UF. Part [0] is the city and part
-				// [1] is the UF.
-				string[] cidadeUF = Estacao.config.Default.climaCidade.Split('-');
+				// [1] is the UF, after the last '-' (a city such as Xique-Xique has its own).
+				string cidadeSalva = Estacao.config.Default.climaCidade;
+				int traco = cidadeSalva.LastIndexOf('-');
+				string[] cidadeUF = { cidadeSalva.Substring(0, traco), cidadeSalva.Substring(traco + 1) };
 				DataView aux = this.tabCidades.DefaultView;
 				// Changing the state re-runs the UF filter before the city is chosen from the
 				// filtered list.

@@ -388,7 +388,9 @@ namespace Estacao.NovaPlanilha
 
 		private void dtInicial_ValueChanged(object sender, System.EventArgs e)
 		{
-			dtFinal.MinDate = dtInicial.Value;
+			// The day, not its time: a preset period ends at midnight today, even after a custom
+			// start today that carries the time of day.
+			dtFinal.MinDate = dtInicial.Value.Date;
 			if(dtInicial.Value > dtFinal.Value)
 			{
 				dtFinal.Value = dtInicial.Value;

@@ -91,6 +91,38 @@ namespace Estacao.Tests
             pai.Dispose();
         }
 
+        /// <summary>
+        /// With the service out of reach, asking for a state comes back (no endless retry on the
+        /// window's thread) and the state button tells why.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(frmAgroresumo), "Não foi possível ler o agroresumo")]
+        [InlineData(typeof(frmEvvenor), "Não foi possível ler as agroações")]
+        public void SemServicoAJanelaVoltaEAvisa(Type tipo, string aviso)
+        {
+            string[] antes = { config.Default.Estacao_wsCommodityv3_Commodity3, config.Default.Estacao_wsEvvenor_evvenor };
+            config.Default.Estacao_wsCommodityv3_Commodity3 = "http://localhost:1/wsCommodityv3/Commodity3.asmx";
+            config.Default.Estacao_wsEvvenor_evvenor = "http://localhost:1/wsEvvenor/evvenor.asmx";
+            try
+            {
+                frmMain pai = Janelas.Principal();
+                Form f = (Form)Activator.CreateInstance(tipo);
+                f.MdiParent = pai;
+                f.Show();
+                RibbonStyle.RibbonMenuButton estado = (RibbonStyle.RibbonMenuButton)f.Controls.Find("lstEstado", true)[0];
+                estado.Text = "Paraná";
+                estado.PerformClick();
+                ErrorProvider erro = (ErrorProvider)tipo.GetField("erro", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                Assert.StartsWith(aviso, erro.GetError(estado));
+                pai.Dispose();
+            }
+            finally
+            {
+                config.Default.Estacao_wsCommodityv3_Commodity3 = antes[0];
+                config.Default.Estacao_wsEvvenor_evvenor = antes[1];
+            }
+        }
+
         [Fact]
         public void TravaGravadaVoltaDepoisDeReiniciar()
         {

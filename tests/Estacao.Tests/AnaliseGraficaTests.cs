@@ -105,6 +105,24 @@ namespace Estacao.Tests
             w.Dispose();
         }
 
+        /// <summary>A preset period chosen after a custom start today (with its time of day) sets both dates.</summary>
+        [Fact]
+        public void PeriodoPreDefinidoDepoisDeInicioHoje()
+        {
+            config.Default.meExibirBemVindo = false;
+            DemoWizard w = new DemoWizard();
+            w.Show();
+            Func<string, Control> achar = nome => w.Controls.Find(nome, true)[0];
+            ((RadioButton)achar("opc2")).Checked = true;
+            DateTimePicker inicio = (DateTimePicker)achar("dtInicial");
+            inicio.Value = inicio.MaxDate;
+            ((RadioButton)achar("opc1")).Checked = true;
+            ((ComboBox)achar("lstPeriodo")).SelectedIndex = 3;   // Mensal
+            Assert.Equal(DateTime.Today.AddMonths(-1), inicio.Value);
+            Assert.Equal(DateTime.Today, ((DateTimePicker)achar("dtFinal")).Value);
+            w.Dispose();
+        }
+
         static System.Collections.Generic.IEnumerable<Control> Todos(Control c)
         {
             foreach (Control f in c.Controls)

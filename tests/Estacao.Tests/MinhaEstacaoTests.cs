@@ -90,6 +90,37 @@ namespace Estacao.Tests
             Assert.Equal(new[] { typeof(frmAgroresumo), typeof(frmClima), typeof(frmCmeOnline), typeof(frmGraficoNovo), typeof(frmNoticias) }, Inicio());
         }
 
+        /// <summary>A saved city with a hyphen of its own comes back to the Clima step with its state.</summary>
+        [Fact]
+        public void CidadeComHifenVoltaAoPassoDeClima()
+        {
+            config.Default.meExibirBemVindo = false;
+            config.Default.climaPrevisao = true;
+            config.Default.climaCidade = "Xique-Xique-BA";
+            Assistente a = new Assistente();
+            a.Show();
+            a.Controle<RadioButton>("StepTipo", "radioButton2").Checked = true;   // "Avançada"
+            a.Proximo();
+            a.Proximo();
+            Assert.True(a.Mostra("Step3"));
+            Assert.Equal("Bahia", a.Controle<ComboBox>("Step3", "lstRegiao").Text);
+            Assert.Equal("Xique-Xique-BA", ((Step3)a.GetStep("Step3")).cidade);
+            a.Dispose();
+        }
+
+        /// <summary>The start view with the sign-in service out of reach stops, gives the cursor back and says why.</summary>
+        [Fact]
+        public void InicioSemServicoAvisaNaBarraDeStatus()
+        {
+            config.Default.exibirHoje = false;
+            config.Default.Estacao_wsSeguranca_Autenticacao = "http://localhost:1/wsSeguranca/Autenticacao.asmx";
+            frmMain principal = new frmMain();
+            principal.Show();
+            Assert.StartsWith("Não foi possível montar a Minha Estação", principal.lblStatus.Text);
+            Assert.Equal(Cursors.Default, principal.Cursor);
+            principal.Dispose();
+        }
+
         [Fact]
         public void AvancadaAbreNoInicioOQueCadaPassoEscolheu()
         {
